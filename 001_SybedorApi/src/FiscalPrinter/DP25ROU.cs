@@ -3033,11 +3033,11 @@ namespace Sybedor.Api.FiscalPrinter
 			result.Put("receiptCount", fields[0].Substring(1));
 			result.Put("totalSumInTaxGroupA", fields[1].Substring(0));
 			result.Put("totalSumInTaxGroupB", fields[2].Substring(0));
-			result.Put("totalSumInTaxGroupC", fields[1].Substring(0));
-			result.Put("totalSumInTaxGroupD", fields[2].Substring(0));
-			result.Put("totalSumInTaxGroupE", fields[3].Substring(0));
-			result.Put("totalSumInTaxGroupF", fields[0].Substring(0));
-			result.Put("totalSumInTaxGroupG", fields[0].Substring(0));
+			result.Put("totalSumInTaxGroupC", fields[3].Substring(0));
+			result.Put("totalSumInTaxGroupD", fields[4].Substring(0));
+			result.Put("totalSumInTaxGroupE", fields[5].Substring(0));
+			result.Put("totalSumInTaxGroupF", fields[6].Substring(0));
+			result.Put("totalSumInTaxGroupG", fields[7].Substring(0));
 			result.Put("fiscalRecordDate", fields[9].Substring(0));
 			result.Put("fiscalRecordDate", fields[9].Substring(0));
 			

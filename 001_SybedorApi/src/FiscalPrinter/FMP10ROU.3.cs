@@ -4,7 +4,7 @@ namespace Sybedor.Api.FiscalPrinter {
     /// <summary>
     /// Fiscal Printer representation class
     /// </summary>
-    public class FMP10ROU : FiscalPrinter {
+    public partial class FMP10ROU : FiscalPrinter {
         /// <summary>
         /// Registration method
         /// Sell an article with/without VAT by department specifying a unit price and specifying percent/absolute discount/surcharge on the operation (line): 

@@ -6,7 +6,7 @@ namespace Sybedor.Api.FiscalPrinter
 	/// builds the text payload for one numbered command, sends it through ExecuteCommand and copies
 	/// the reply fields into a FiscalResponse by position.
 	/// </summary>
-	public class FMP10ROU : FiscalPrinter
+	public partial class FMP10ROU : FiscalPrinter
 	{
 		public FiscalResponse ExecuteCommand90Variant0Version1()
 		{
