@@ -520,23 +520,24 @@ namespace Jalviria
                     {
                         expression = this.DMTX;
                     }
-                    // These keys carry no firm prefix, so one matching stored value refuses the
-                    // demo for every firm. CloseApp then asks the caller to exit.
+                    // The user value and NMETX that SaveNow stored for this firm: a stored demo,
+                    // or any earlier entry on this machine, refuses the demo. CloseApp then asks
+                    // the caller to exit.
                     if (Operators.CompareString(expression.ToUpper(), this.DMTX, false) == 0)
                     {
                         string str6 = string.Empty;
                         switch (this.TypeRG)
                         {
                             case 1:
-                                this.RGD.RV(this.RGDIR, "68665957", ref str6);
+                                this.RGD.RV(this.RGDIR, Conversions.ToString(this.FirmID) + "667954", ref str6);
                                 str3 = ClsCipher.Decrypt(this.ACD, str6);
-                                this.RGD.RV(this.RGDIR, "68666350", ref str6);
+                                this.RGD.RV(this.RGDIR, Conversions.ToString(this.FirmID) + "668089", ref str6);
                                 str4 = ClsCipher.Decrypt(this.ACD, str6);
                                 break;
 
                             case 2:
-                                str3 = ClsCipher.Decrypt(this.ACD, ClsSecFile.GetSetting(this.LGroup, "68665957", string.Empty, this.str_SEC));
-                                str4 = ClsCipher.Decrypt(this.ACD, ClsSecFile.GetSetting(this.LGroup, "68666350", string.Empty, this.str_SEC));
+                                str3 = ClsCipher.Decrypt(this.ACD, ClsSecFile.GetSetting(this.LGroup, Conversions.ToString(this.FirmID) + "667954", string.Empty, this.str_SEC));
+                                str4 = ClsCipher.Decrypt(this.ACD, ClsSecFile.GetSetting(this.LGroup, Conversions.ToString(this.FirmID) + "668089", string.Empty, this.str_SEC));
                                 break;
                         }
                         if (Operators.CompareString(str3.ToUpper(), this.DMTX.ToUpper(), false) == 0)
@@ -655,8 +656,7 @@ namespace Jalviria
         }
 
         /// <summary>
-        /// In registry mode this reads a key without the firm prefix. In file mode it reads the
-        /// user value stored for the current FirmID.
+        /// Returns the user value stored for the current FirmID, decrypted.
         /// </summary>
         public string LastUsr()
         {
@@ -664,7 +664,7 @@ namespace Jalviria
             switch (this.TypeRG)
             {
                 case 1:
-                    this.RGD.RV(this.RGDIR, "68665957", ref empty);
+                    this.RGD.RV(this.RGDIR, Conversions.ToString(this.FirmID) + "667954", ref empty);
                     empty = ClsCipher.Decrypt(this.ACD, empty);
                     break;
 
@@ -676,7 +676,7 @@ namespace Jalviria
         }
 
         /// <summary>
-        /// In file mode this returns the key stored for the current FirmID.
+        /// Returns the key stored for the current FirmID, decrypted.
         /// </summary>
         public string LastState()
         {
@@ -684,7 +684,7 @@ namespace Jalviria
             switch (this.TypeRG)
             {
                 case 1:
-                    this.RGD.RV(this.RGDIR, "68663521", ref empty);
+                    this.RGD.RV(this.RGDIR, Conversions.ToString(this.FirmID) + "667962", ref empty);
                     empty = ClsCipher.Decrypt(this.ACD, empty);
                     break;
 
