@@ -817,7 +817,6 @@ namespace psConnectorHelper
             // 
             // kaInactivityTimeoutBox
             // 
-            this.kaInactivityTimeoutBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", "", "kaInactivityTimeout", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.kaInactivityTimeoutBox.Location = new System.Drawing.Point(121, 49);
             this.kaInactivityTimeoutBox.Name = "kaInactivityTimeoutBox";
             this.kaInactivityTimeoutBox.Size = new System.Drawing.Size(80, 20);

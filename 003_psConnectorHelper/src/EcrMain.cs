@@ -142,7 +142,8 @@ namespace psConnectorHelper
             });
 
             // Starts the sale from the constructor. Everything after this point runs on a worker
-            // task.
+            // task, which writes to the log through Invoke: that needs the window handle now.
+            CreateHandle();
             doTxn(Tnx.Sale);
         }
 
@@ -380,7 +381,7 @@ namespace psConnectorHelper
             // The changed flag is cleared before the connector is built. Later edits mark it again
             // and force a rebuild on the next transaction.
             configSaved();
-            psEcrConnector = new PSECRConnectorCs(config);
+            psEcrConnector = new PSECRConnectorCs(config, this);
         }
 
         private void syncFlow(PSECRConnectorCs psEcrConnector, Tnx tnx, bool runAllFlag)
