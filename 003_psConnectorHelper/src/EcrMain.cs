@@ -141,10 +141,10 @@ namespace psConnectorHelper
                 connectionStatus();
             });
 
-            // Starts the sale from the constructor. Everything after this point runs on a worker
-            // task, which writes to the log through Invoke: that needs the window handle now.
-            CreateHandle();
-            doTxn(Tnx.Sale);
+            // Starts the sale from the constructor, once the window is shown. Everything after
+            // this point runs on a worker task, which writes to the log through Invoke: under Mono
+            // that marshals only once the controls' handles exist.
+            Shown += (sender, e) => doTxn(Tnx.Sale);
         }
 
         private void saleButton_Click(object sender, EventArgs e)
@@ -167,6 +167,7 @@ namespace psConnectorHelper
         /// </summary>
         private void doTxn(Tnx tnx, bool all)
         {
+            runAllFlag = all;
             output.AppendText(all ? "All\n" : (tnx.ToString() + "\n"));
             setButtonsEnabled(false);
 
@@ -510,8 +511,9 @@ namespace psConnectorHelper
 
             output.Invoke(new DisplayTextInvokeDelegate(writeTextToDisplay), "Execute txn " + txnCount + ", number of fails " + failCount);
             // The helper always closes itself after the run, whatever the outcome. The caller
-            // reads the status file instead of an exit code.
-            Application.Exit();
+            // reads the status file instead of an exit code. Exit runs on the UI thread, which
+            // owns the windows that it disposes.
+            this.Invoke(new InvokeDelegate(Application.Exit));
         }
 
         /// <summary>
