@@ -207,9 +207,10 @@ namespace psecrlibrary
 
         private static bool tryParity(string text, out Parity parity)
         {
-            int index = "NOEMS".IndexOf((text ?? "").Trim().ToUpperInvariant());
+            string letter = (text ?? "").Trim().ToUpperInvariant();
+            int index = letter.Length == 1 ? "NOEMS".IndexOf(letter[0]) : -1;
             parity = (Parity)Math.Max(index, 0);
-            return index >= 0 && (text ?? "").Trim().Length == 1;
+            return index >= 0;
         }
 
         private static byte[] keepAliveFrame()
