@@ -57,7 +57,8 @@ namespace Sybedor.Api.Tests
          printer.ExecuteCommand38Variant0Version0();
          printer.ExecuteCommand42Variant0Version0("Free text");
          Assert.Equal("Free text", device.LastData);
-         printer.ExecuteCommand39Variant0Version0();
+         device.Replies[0x27] = "12";
+         Assert.Equal("12", printer.ExecuteCommand39Variant0Version0().Get("AllReceipt"));
          Assert.Equal(0x27, device.LastCommand);
          printer.ExecuteCommand47Variant0Version0("On the display");
          Assert.Equal(0x2F, device.LastCommand);
@@ -86,7 +87,7 @@ namespace Sybedor.Api.Tests
          device.Replies[0x5A] = "DP-25,1.00,01Jan26,1200,A1B2,00000000,DT123456";
          device.Replies[0x3E] = "13-12-26 10:00:00";
          device.Replies[0x4C] = "1,2,4.50,5.00";
-         device.Replies[0x40] = "F12,1.00,2.00,3.00,4.00,5.00,6.00,7.00,0.00,131226";
+         device.Replies[0x40] = "F12,1.00,2.00,3.00,4.00,5.00,6.00,7.00,131226";
          Assert.Equal("DT123456", printer.ExecuteCommand90Variant0Version0().Get("serialNumber"));
          Assert.Equal("13-12-26 10:00:00", printer.ExecuteCommand62Variant0Version0().Get("outputText"));
          Assert.Equal("2", printer.ExecuteCommand76Variant0Version0().Get("countOfRegisteredSales"));
@@ -94,6 +95,10 @@ namespace Sybedor.Api.Tests
          Assert.Equal("12", last.Get("receiptCount"));
          Assert.Equal("3.00", last.Get("totalSumInTaxGroupC"));
          Assert.Equal("7.00", last.Get("totalSumInTaxGroupG"));
+         Assert.Equal("131226", last.Get("fiscalRecordDate"));
+         var journal = new FMP10ROU(device, device);
+         device.Replies[0x7A] = "P SALE 2,50 A";
+         Assert.Equal("SALE 2,50 A", journal.ExecuteCommand122Variant1Version1().Get("journalLineText"));
       }
 
       [Fact]
@@ -104,6 +109,8 @@ namespace Sybedor.Api.Tests
          FiscalResponse item = printer.ExecuteCommand107Variant1Version0("A", "12", "1", "1.50", "#", "10", "Bread");
          Assert.Equal("PA12,1,1.50,#10,Bread", device.LastData);
          Assert.Equal("P", item.Get("errorCode"));
+         device.Replies[107] = "F,12,A,1,1.50,0.00,0,10,Bread";
+         Assert.Equal("F", printer.ExecuteCommand107Variant7Version0("12").Get("errorCode"));
       }
 
       // Rules of the wire protocol

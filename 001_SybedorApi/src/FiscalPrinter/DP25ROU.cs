@@ -20,14 +20,11 @@ namespace Sybedor.Api.FiscalPrinter
 		
 		/// <summary>
 		/// Status bits are tested in a fixed order, so when several are set the exception reports
-		/// the first one reached; bit 0.5 is tested first and therefore masks the more specific
-		/// bits of byte 0 and byte 1 after it.
+		/// the first one reached; the general bits 0.5 and 4.5 are tested after the errors that they
+		/// gather, so the more specific message is reported.
 		/// </summary>
 		public override void CheckStatus()
 		{
-			if (GetStatusBit(0, 5))
-				throw CreateFiscalPrinterException("General error - OR of all errors marked with #.");
-			
 			if (GetStatusBit(0, 2))
 				throw CreateFiscalPrinterException("Printer clock is not set");
 			
@@ -49,16 +46,19 @@ namespace Sybedor.Api.FiscalPrinter
 			if (GetStatusBit(2, 0))
 				throw CreateFiscalPrinterException("# Out of paper");
 			
-			// Bit 4.5 is tested before 4.4 and 4.0, so a full or failed fiscal memory is reported
-			// through this more general message.
-			if (GetStatusBit(4, 5))
-				throw CreateFiscalPrinterException("OR of all mistakes marked by *");
+			if (GetStatusBit(0, 5))
+				throw CreateFiscalPrinterException("General error - OR of all errors marked with #.");
 			
 			if (GetStatusBit(4, 4))
 				throw CreateFiscalPrinterException("* Fiscal memory is full");
 			
 			if (GetStatusBit(4, 0))
 				throw CreateFiscalPrinterException("* Fiscal memory write error");
+			
+			// Bit 4.5 is tested after 4.4 and 4.0, so it reports only a fiscal memory error that
+			// has no message of its own.
+			if (GetStatusBit(4, 5))
+				throw CreateFiscalPrinterException("OR of all mistakes marked by *");
 		}
 		
 		/// <summary>
@@ -112,9 +112,9 @@ namespace Sybedor.Api.FiscalPrinter
 			string response = ExecuteCommand(0x27, data);
 			
 			FiscalResponse result = new FiscalResponse();
-			// This key ends in a tab character and differs in case from the key used by command
-			// 38, so callers must look it up exactly as written here.
-			result.Put("AllReceipt\t", response);
+			// This key differs in case from the key used by command 38, so callers must look it up
+			// exactly as written here.
+			result.Put("AllReceipt", response);
 			
 			return result;
 		}
@@ -3038,8 +3038,7 @@ namespace Sybedor.Api.FiscalPrinter
 			result.Put("totalSumInTaxGroupE", fields[5].Substring(0));
 			result.Put("totalSumInTaxGroupF", fields[6].Substring(0));
 			result.Put("totalSumInTaxGroupG", fields[7].Substring(0));
-			result.Put("fiscalRecordDate", fields[9].Substring(0));
-			result.Put("fiscalRecordDate", fields[9].Substring(0));
+			result.Put("fiscalRecordDate", fields[8].Substring(0));
 			
 			return result;
 		}

@@ -671,7 +671,7 @@ namespace Sybedor.Api.FiscalPrinter
 			string[] dataArray = receivedLine.Split(',');
 
 			FiscalResponse response = new FiscalResponse();
-			response.Put("EerrorCode", dataArray[0]);
+			response.Put("errorCode", dataArray[0]);
 			response.Put("itemPlu", dataArray[1]);
 			response.Put("taxGroup", dataArray[2]);
 			response.Put("itemGroup", dataArray[3]);

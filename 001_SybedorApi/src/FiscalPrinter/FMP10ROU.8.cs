@@ -811,7 +811,8 @@ namespace Sybedor.Api.FiscalPrinter
 	    }
         /// <summary>
         /// "N" reads the next line. Unlike "F", a reply of fewer than two characters throws because
-        /// there is no length guard, and text after any comma is dropped by the split.
+        /// there is no length guard. The text is the whole reply after the error code and its
+        /// separator, commas included.
         /// </summary>
         public FiscalResponse ExecuteCommand122Variant1Version1()
 	    {
@@ -821,7 +822,7 @@ namespace Sybedor.Api.FiscalPrinter
 		string[] strArrayOutParams = response.Split(new char[] {','});
 		FiscalResponse fiscalResponse = new FiscalResponse();
 		fiscalResponse.Put("errorCode", strArrayOutParams[0].Substring(0, 1));
-		fiscalResponse.Put("journalLineText", strArrayOutParams[0].Substring(2));
+		fiscalResponse.Put("journalLineText", response.Substring(2));
 		return fiscalResponse;
 	    }
         /// <summary>

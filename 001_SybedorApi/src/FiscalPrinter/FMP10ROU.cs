@@ -23,10 +23,8 @@ namespace Sybedor.Api.FiscalPrinter
         /// </summary>
         public override void CheckStatus()
         {
-            // The general-error flag is tested first, so its message is reported even when a more
-            // specific flag is also set. Reordering these tests changes which exception a caller
-            // sees.
-            if (GetStatusBit(0, 5)) throw CreateFiscalPrinterException("General error - OR of all errors marked with #.");
+            // The general-error flag is tested after the errors marked with #, so a more specific
+            // flag that is also set is reported with its own message.
             if (GetStatusBit(0, 4)) throw CreateFiscalPrinterException("# Failure in printing mechanism");
             if (GetStatusBit(0, 2)) throw CreateFiscalPrinterException("Printer clock is not set");
             if (GetStatusBit(0, 1)) throw CreateFiscalPrinterException("# Invalid command code");
@@ -37,6 +35,7 @@ namespace Sybedor.Api.FiscalPrinter
             // same status are not examined.
             if (GetStatusBit(1, 0)) throw CreateFiscalPrinterException("If during command some of the fields for the sums overflow");
             if (GetStatusBit(2, 0)) throw CreateFiscalPrinterException("# Out of paper");
+            if (GetStatusBit(0, 5)) throw CreateFiscalPrinterException("General error - OR of all errors marked with #.");
             if (GetStatusBit(4, 0)) throw CreateFiscalPrinterException("* Fiscal memory write error");
             if (GetStatusBit(5, 5)) throw CreateFiscalPrinterException("Fiscal memory read error");
             if (GetStatusBit(5, 2)) throw CreateFiscalPrinterException("* Last record in the fiscal memory is not successful");
@@ -111,9 +110,9 @@ namespace Sybedor.Api.FiscalPrinter
 
 
             FiscalResponse response = new FiscalResponse();
-            // This key ends with a tab character, unlike the key used by command 38. Lookups must
-            // use the exact string, tab included.
-            response.Put("AllReceipt\t", result);
+            // This key differs in case from the key used by command 38. Lookups must use the
+            // exact string.
+            response.Put("AllReceipt", result);
 
 
 
