@@ -19,6 +19,7 @@ namespace psConnectorHelper
         private Connection connection;
 
         private bool runAllFlag = false;
+        private bool launchedWithAmount = false;
 
         private PSECRConfigCs config;
         private PSECRConnectorCs psEcrConnector;
@@ -65,7 +66,8 @@ namespace psConnectorHelper
 
         /// <summary>
         /// Reads amount=, com= and baud= from the command line, fixes the form to a COM connection
-        /// and starts a sale at once. The helper then exits from syncFlow when the run ends.
+        /// and starts a sale at once. The helper then exits from syncFlow when the run ends, or,
+        /// launched with an amount, from executeTxn when the line cannot be opened.
         /// </summary>
         public EcrMain(String[] args)
         {
@@ -101,6 +103,7 @@ namespace psConnectorHelper
             // A positive amount means the program launched the helper, so the window starts
             // minimized. An amount of 0 leaves it visible.
             if (tmpAmount>0) WindowState = FormWindowState.Minimized;
+            launchedWithAmount = tmpAmount > 0;
 
             // An old status file is removed first, so a caller never reads a result left from an
             // earlier run.
@@ -283,9 +286,20 @@ namespace psConnectorHelper
                 createConnectorIfConfigUpdated();
 
                 // Any non-zero open result, including -1 when there is no connector, aborts the
-                // transaction before anything is sent.
+                // transaction before anything is sent. A helper that the program launched with an
+                // amount then writes Status=ERROR and exits, so that its caller does not wait on it.
                 if (0 != openConnection())
                 {
+                    if (launchedWithAmount)
+                    {
+                        using (StreamWriter f = new StreamWriter(Path.Combine(AppPath, StatusFileName)))
+                        {
+                            f.WriteLine("Status=ERROR");
+                            f.WriteLine("IdTerminal=");
+                            f.WriteLine("Suma=");
+                        }
+                        this.Invoke(new InvokeDelegate(Application.Exit));
+                    }
                     return;
                 }
             }
@@ -460,50 +474,50 @@ namespace psConnectorHelper
                             output.Invoke(new DisplayTextInvokeDelegate(writeTextToDisplay), "Transaction response WAS NOT received from POS in time");
                             failCount++;
                         }
+                    }
 
-                        // Only a response whose message contains "APROBAT" in any case writes
-                        // Status=OK. Timeouts, declines and failed sends all write Status=ERROR.
-                        // Each pass overwrites the file, so after repeats only the last result
-                        // remains.
-                        if (executeResult == 0 && TLVContainerPrinting.Message.ToUpper().Contains("APROBAT"))
+                    // Only a response whose message contains "APROBAT" in any case writes
+                    // Status=OK. Timeouts, declines and failed sends all write Status=ERROR.
+                    // Each pass overwrites the file, so after repeats only the last result
+                    // remains.
+                    if (executeResult == 0 && TLVContainerPrinting.Message.ToUpper().Contains("APROBAT"))
+                    {
+                        // write status file
+                        using (StreamWriter f = new StreamWriter(Path.Combine(AppPath,StatusFileName)))
                         {
-                            // write status file
-                            using (StreamWriter f = new StreamWriter(Path.Combine(AppPath,StatusFileName)))
-                            {
-                                f.WriteLine("Status=OK");
-                                f.WriteLine("IdTerminal=" + TLVContainerPrinting.IdTerminal);
-                                double dSum;
-                                double.TryParse(amountBox.Text, out dSum);
-                                // The amount is in minor units. amount=1250 writes Suma=12.5,
-                                // formatted with the current culture.
-                                f.WriteLine("Suma=" + (dSum / 100).ToString());
-                                f.WriteLine("RaspunsTranzactie=APROBAT");
-                                f.WriteLine("RaspunsText=" + TLVContainerPrinting.Status);
-                                f.WriteLine("DataTranzactie=" + TLVContainerPrinting.DataTranzactie);
-                                f.WriteLine("OraTranzactie=" + TLVContainerPrinting.OraTranzactie);
-                                f.WriteLine("NrTranzactie=");
-                                f.WriteLine("Rrn=" + TLVContainerPrinting.Rrn);
-                                f.WriteLine("CodAutorizare=" + TLVContainerPrinting.CodAuth);
-                                f.WriteLine("NrCard=" + TLVContainerPrinting.NrCard);
-                                f.WriteLine("DetaliiSecuritate=");
-                                f.WriteLine("Emitent=" + TLVContainerPrinting.CardIssuer);
-                                f.WriteLine("Card=" + TLVContainerPrinting.NrCard);
-                                f.WriteLine("StareClient=" + TLVContainerPrinting.DialogResult);
-                                f.WriteLine("TipCard=" + TLVContainerPrinting.TipCard);
-                                f.WriteLine("ICC AID=" + TLVContainerPrinting.IccAid);
-                                f.WriteLine("TVR=");
-                                f.WriteLine("TSI=");
-                                f.WriteLine("NrBatch=" + TLVContainerPrinting.Batch);
-                            }
-                        } else
+                            f.WriteLine("Status=OK");
+                            f.WriteLine("IdTerminal=" + TLVContainerPrinting.IdTerminal);
+                            double dSum;
+                            double.TryParse(amountBox.Text, out dSum);
+                            // The amount is in minor units. amount=1250 writes Suma=12.5,
+                            // formatted with the current culture.
+                            f.WriteLine("Suma=" + (dSum / 100).ToString());
+                            f.WriteLine("RaspunsTranzactie=APROBAT");
+                            f.WriteLine("RaspunsText=" + TLVContainerPrinting.Status);
+                            f.WriteLine("DataTranzactie=" + TLVContainerPrinting.DataTranzactie);
+                            f.WriteLine("OraTranzactie=" + TLVContainerPrinting.OraTranzactie);
+                            f.WriteLine("NrTranzactie=");
+                            f.WriteLine("Rrn=" + TLVContainerPrinting.Rrn);
+                            f.WriteLine("CodAutorizare=" + TLVContainerPrinting.CodAuth);
+                            f.WriteLine("NrCard=" + TLVContainerPrinting.NrCard);
+                            f.WriteLine("DetaliiSecuritate=");
+                            f.WriteLine("Emitent=" + TLVContainerPrinting.CardIssuer);
+                            f.WriteLine("Card=" + TLVContainerPrinting.NrCard);
+                            f.WriteLine("StareClient=" + TLVContainerPrinting.DialogResult);
+                            f.WriteLine("TipCard=" + TLVContainerPrinting.TipCard);
+                            f.WriteLine("ICC AID=" + TLVContainerPrinting.IccAid);
+                            f.WriteLine("TVR=");
+                            f.WriteLine("TSI=");
+                            f.WriteLine("NrBatch=" + TLVContainerPrinting.Batch);
+                        }
+                    } else
+                    {
+                        // write status file
+                        using (StreamWriter f = new StreamWriter(Path.Combine(AppPath, StatusFileName)))
                         {
-                            // write status file
-                            using (StreamWriter f = new StreamWriter(Path.Combine(AppPath, StatusFileName)))
-                            {
-                                f.WriteLine("Status=ERROR");
-                                f.WriteLine("IdTerminal=");
-                                f.WriteLine("Suma=");
-                            }
+                            f.WriteLine("Status=ERROR");
+                            f.WriteLine("IdTerminal=");
+                            f.WriteLine("Suma=");
                         }
                     }
                 }

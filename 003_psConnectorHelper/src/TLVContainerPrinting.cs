@@ -97,10 +97,10 @@ namespace psConnectorHelper
                 string ccustom = "";
                 if (CustomTlv!="" )
                 {
-                    string[] outData = CustomTlv.Split('|');
-                    // The formatted text has exactly one '|' unless the printable rendering itself
-                    // contains a '|' byte (0x7C lies in the 48..128 range). In that case the split
-                    // gives three or more parts and none of the card fields below are extracted.
+                    // The split stops at the first '|', the formatted text's separator, so a '|'
+                    // byte in the printable rendering (0x7C lies in the 48..128 range) stays in the
+                    // second part.
+                    string[] outData = CustomTlv.Split(new char[] { '|' }, 2);
                     if (outData.Length == 2)
                     {
                         ccustom = outData[1];
@@ -202,11 +202,9 @@ namespace psConnectorHelper
                         TipCard = rezid5_1;
                         IccAid = rezid13_9;
                         CardIssuer = rezid12_1;
-                        // Rrn holds the formatted hex text, so index 1 is the printable rendering
-                        // after the " | " separator. If the RRN tag is absent, Rrn is "", Split
-                        // yields one element, and the index throws into the catch below, so Batch
-                        // is not assigned on that call.
-                        Rrn = Rrn.Split('|')[1].Trim();
+                        // Rrn holds the formatted hex text, so the printable rendering follows the
+                        // first " | " separator. If the RRN tag is absent, Rrn is "" and stays "".
+                        Rrn = Rrn.Substring(Rrn.IndexOf('|') + 1).Trim();
                         Batch = rezid13_10;
                         Console.WriteLine(outData);
                         
@@ -220,6 +218,7 @@ namespace psConnectorHelper
             }
             catch (Exception Ex)
             {
+                Console.WriteLine(Ex);
             }
 
         }

@@ -54,12 +54,48 @@ namespace psConnectorHelper.Tests
         }
 
         [Fact]
+        public void LaunchedWithAnAmountWithoutTheLineWritesTheErrorStatusAndExits()
+        {
+            using (Helper helper = new Helper("amount=1250", "com=47"))
+            {
+                Assert.True(helper.Exited(30000));
+                Assert.Contains("Port not opened", helper.FinalOutput);
+                Assert.Equal("ERROR", Status()["Status"]);
+            }
+        }
+
+        [Fact]
+        public void SendFailingAfterAnApprovedSaleWritesTheErrorStatus()
+        {
+            using (Helper helper = new Helper("com=46"))
+            {
+                helper.WaitForOutput("Port not opened");
+                helper.Do(f =>
+                {
+                    helper.Control("amountBox").Text = "500";
+                    helper.Control("txnRepeatBox").Text = "2";
+                });
+                // The keep-alive sent on opening is 11 bytes and a sale request 43: the line takes
+                // the first sale and is gone for the second.
+                using (SerialLine line = new SerialLine(46, 11 + 43))
+                {
+                    helper.Click("saleButton");
+                    Assert.True(helper.Exited(30000));
+                    Assert.Contains("Transaction response received from POS", helper.FinalOutput);
+                    Assert.Contains("Failed transaction", helper.FinalOutput);
+                    Assert.Equal("ERROR", Status()["Status"]);
+                }
+            }
+        }
+
+        [Fact]
         public void ButtonRunsItsTransactionAfterAStartWithoutTheLine()
         {
-            using (Helper helper = new Helper("amount=700", "com=43"))
+            using (Helper helper = new Helper("com=43"))
             {
                 helper.WaitForOutput("Port not opened");
                 Assert.False(File.Exists(Helper.StatusFile));
+                helper.Do(f => helper.Control("amountBox").Text = "700");
                 using (SerialLine line = new SerialLine(43))
                 {
                     helper.Click("refundButton");
@@ -74,7 +110,7 @@ namespace psConnectorHelper.Tests
         [Fact]
         public void RunAllSendsEveryOperationWithItsOwnCrnAndWaitsOnExtendRequests()
         {
-            using (Helper helper = new Helper("amount=300", "com=45"))
+            using (Helper helper = new Helper("com=45"))
             {
                 helper.WaitForOutput("Port not opened");
                 using (SerialLine line = new SerialLine(45))
@@ -143,6 +179,8 @@ namespace psConnectorHelper.Tests
             Add(card, 0xB00C, "5555******4444");
             Add(card, 0xB01B, "T42");
             Add(card, 0xB01F, "000007");
+            // A length byte of 124 shows as '|' in the printed text.
+            Add(card, 0xB035, new string('x', 124));
             TLVContainerCs answer = new TLVContainerCs();
             Add(answer, 0xA007, "APROBAT");
             Add(answer, 0xA009, "123456789012");
@@ -163,6 +201,16 @@ namespace psConnectorHelper.Tests
             Assert.Equal("123456789012", field("Rrn"));
             Assert.StartsWith("Tag:a00d Len:", field("CustomTlv"));
             Assert.Contains(log.Lines, l => l.Contains("Data:APROBAT"));
+
+            // An answer without the RRN tag still gives its batch.
+            card = new TLVContainerCs();
+            Add(card, 0xB01F, "000008");
+            answer = new TLVContainerCs();
+            custom = TLVSerealizatorCs.toByteArray(card);
+            answer.add(0xA00D, ref custom);
+            printing.GetMethod("printContainer").Invoke(null, new object[] { answer, log });
+            Assert.Equal("000008", field("Batch"));
+            Assert.Equal("", field("Rrn"));
         }
     }
 }

@@ -11,19 +11,20 @@ namespace psConnectorHelper.Tests
 {
     /// <summary>
     /// The serial line: socat ties a pty named COM{n} in the working folder to the terminal stand-in.
-    /// Needs the modem-line library preloaded in the test run (README).
+    /// Needs the modem-line library preloaded in the test run (README). With readBytes, the line
+    /// passes only so many bytes to the terminal, which then answers and hangs up.
     /// </summary>
     sealed class SerialLine : IDisposable
     {
         private readonly Process socat;
         private readonly StringBuilder log = new StringBuilder();
 
-        public SerialLine(int com)
+        public SerialLine(int com, int readBytes = 0)
         {
             string link = Path.Combine(Environment.CurrentDirectory, "COM" + com);
             string terminal = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PosTerminal.exe");
             File.Delete(link);
-            ProcessStartInfo start = new ProcessStartInfo("socat", "pty,link=" + link + ",raw,echo=0 \"EXEC:mono " + terminal + "\"")
+            ProcessStartInfo start = new ProcessStartInfo("socat", "pty,link=" + link + ",raw,echo=0" + (readBytes > 0 ? ",readbytes=" + readBytes : "") + " \"EXEC:mono " + terminal + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardError = true
