@@ -11,8 +11,8 @@ namespace Sybedor.Api.FiscalPrinter
 		public FiscalResponse ExecuteCommand90Variant0Version1()
 		{
 			string dataToSend = "";
-			// (char)49 is '1', so the whole payload is the single character "1".
-			dataToSend += (char)(49);
+			// The whole payload is the single character "1".
+			dataToSend += '1';
 
 			string receivedLine = ExecuteCommand(90, dataToSend);
 
@@ -70,9 +70,8 @@ namespace Sybedor.Api.FiscalPrinter
 			{
 				dataToSend += startDate;
 			}
-			// (char)44 is the comma that separates the two dates, so the payload looks like
-			// "start,end".
-			dataToSend += (char)(44);
+			// The comma separates the two dates, so the payload looks like "start,end".
+			dataToSend += ',';
 			if (AutoCutInputParameters)
 			{
 				if (endDate.Length > 6)
@@ -114,7 +113,7 @@ namespace Sybedor.Api.FiscalPrinter
 			// The record numbers are sent exactly as given, with no length limit and no trimming.
 			// The payload is "start,end".
 			dataToSend += startFiscalRecordNumber;
-			dataToSend += (char)(44);
+			dataToSend += ',';
 			dataToSend += endFiscalRecordNumber;
 
 			string receivedLine = ExecuteCommand(95, dataToSend);
@@ -183,7 +182,7 @@ namespace Sybedor.Api.FiscalPrinter
 			string dataToSend = "";
 			// The operator code is never trimmed. The payload is "code,oldPassword,newPassword".
 			dataToSend += operatorCode;
-			dataToSend += (char)(44);
+			dataToSend += ',';
 			// This trim takes effect only when verification is off. For example "abcdefghij" is
 			// sent as "abcdefgh". A password shorter than 4 characters is still sent unchanged.
 			if (AutoCutInputParameters)
@@ -201,7 +200,7 @@ namespace Sybedor.Api.FiscalPrinter
 			{
 				dataToSend += oldOperatorPassword;
 			}
-			dataToSend += (char)(44);
+			dataToSend += ',';
 			if (AutoCutInputParameters)
 			{
 				if (newOperatorPassword.Length > 8)
@@ -250,7 +249,7 @@ namespace Sybedor.Api.FiscalPrinter
 			string dataToSend = "";
 			// Payload layout: "code,password,name".
 			dataToSend += operatorCode;
-			dataToSend += (char)(44);
+			dataToSend += ',';
 			if (AutoCutInputParameters)
 			{
 				if (operatorPassword.Length > 8)
@@ -266,7 +265,7 @@ namespace Sybedor.Api.FiscalPrinter
 			{
 				dataToSend += operatorPassword;
 			}
-			dataToSend += (char)(44);
+			dataToSend += ',';
 			if (AutoCutInputParameters)
 			{
 				if (operatorName.Length > 30)
@@ -323,9 +322,8 @@ namespace Sybedor.Api.FiscalPrinter
 		public FiscalResponse ExecuteCommand107Variant0Version0()
 		{
 			string dataToSend = "";
-			// (char)73 is 'I', the subcommand of command 107 that reads item counts and
-			// name-length limits.
-			dataToSend += (char)(73);
+			// 'I' is the subcommand of command 107 that reads item counts and name-length limits.
+			dataToSend += 'I';
 
 			string receivedLine = ExecuteCommand(107, dataToSend);
 
@@ -383,8 +381,8 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			string dataToSend = "";
-			// (char)80 is 'P', the subcommand that programs an item.
-			dataToSend += (char)(80);
+			// 'P' is the subcommand that programs an item.
+			dataToSend += 'P';
 			if (AutoCutInputParameters)
 			{
 				if (taxGroup.Length > 1)
@@ -404,17 +402,17 @@ namespace Sybedor.Api.FiscalPrinter
 			// must stay exactly one character, or the PLU digits would run into it. For example
 			// tax "A" and PLU "5" give "PA5,...".
 			dataToSend += itemPlu;
-			dataToSend += (char)(44);
+			dataToSend += ',';
 			dataToSend += itemGroup;
-			dataToSend += (char)(44);
+			dataToSend += ',';
 			dataToSend += singleItemPrice;
-			dataToSend += (char)(44);
+			dataToSend += ',';
 			// replaceQuantity is sent as given, with no check and no separator, directly in front
 			// of the quantity. Whatever it holds becomes a prefix of the quantity field, as in
 			// "...,price,<replaceQuantity><quantity>,name".
 			dataToSend += replaceQuantity;
 			dataToSend += itemQuantity;
-			dataToSend += (char)(44);
+			dataToSend += ',';
 			if (AutoCutInputParameters)
 			{
 				if (itemName.Length > 36)
@@ -457,11 +455,11 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			string dataToSend = "";
-			// (char)65 is 'A', the subcommand that adds to an item's quantity. The payload is
+			// 'A' is the subcommand that adds to an item's quantity. The payload is
 			// "A<plu>,<quantity>".
-			dataToSend += (char)(65);
+			dataToSend += 'A';
 			dataToSend += itemPlu;
-			dataToSend += (char)(44);
+			dataToSend += ',';
 			dataToSend += itemQuantity;
 
 			string errorCode = ExecuteCommand(107, dataToSend);
@@ -489,11 +487,11 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			string dataToSend = "";
-			// (char)67 is 'C', the subcommand that changes an item's price. The payload is
+			// 'C' is the subcommand that changes an item's price. The payload is
 			// "C<plu>,<price>".
-			dataToSend += (char)(67);
+			dataToSend += 'C';
 			dataToSend += itemPlu;
-			dataToSend += (char)(44);
+			dataToSend += ',';
 			dataToSend += singleItemPrice;
 
 			string errorCode = ExecuteCommand(107, dataToSend);
@@ -507,8 +505,8 @@ namespace Sybedor.Api.FiscalPrinter
 		{
 			string dataToSend = "";
 			// "DA" is sent with no PLU, so this variant targets items by the subcommand alone.
-			dataToSend += (char)(68);
-			dataToSend += (char)(65);
+			dataToSend += 'D';
+			dataToSend += 'A';
 
 			string errorCode = ExecuteCommand(107, dataToSend);
 
@@ -529,8 +527,8 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			string dataToSend = "";
-			// (char)68 is 'D'. The PLU follows without a separator, as in "D123".
-			dataToSend += (char)(68);
+			// The PLU follows 'D' without a separator, as in "D123".
+			dataToSend += 'D';
 			dataToSend += itemPlu;
 
 			string errorCode = ExecuteCommand(107, dataToSend);
@@ -553,11 +551,11 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			string dataToSend = "";
-			dataToSend += (char)(68);
+			dataToSend += 'D';
 			// Payload "D<start>,<last>" addresses a range of PLUs. Neither end is range-checked,
 			// and no check requires start to be at most last.
 			dataToSend += startItemPlu;
-			dataToSend += (char)(44);
+			dataToSend += ',';
 			dataToSend += lastItemPlu;
 
 			string errorCode = ExecuteCommand(107, dataToSend);
@@ -583,8 +581,8 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			string dataToSend = "";
-			// (char)82 is 'R' and is followed directly by the PLU.
-			dataToSend += (char)(82);
+			// 'R' is followed directly by the PLU.
+			dataToSend += 'R';
 			dataToSend += targetItemPlu;
 
 			string receivedLine = ExecuteCommand(107, dataToSend);
@@ -623,9 +621,9 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			string dataToSend = "";
-			// (char)70 is 'F'. The reply layout is the same as for 'R', with the error code and
+			// The reply layout for 'F' is the same as for 'R', with the error code and
 			// PLU sharing the first field.
-			dataToSend += (char)(70);
+			dataToSend += 'F';
 			dataToSend += targetItemPlu;
 
 			string receivedLine = ExecuteCommand(107, dataToSend);
@@ -661,9 +659,9 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			string dataToSend = "";
-			// (char)76 is 'L'. This reply is read with the error code and the PLU in separate
+			// The 'L' reply is read with the error code and the PLU in separate
 			// fields, so nine fields are expected rather than eight.
-			dataToSend += (char)(76);
+			dataToSend += 'L';
 			dataToSend += targetItemPlu;
 
 			string receivedLine = ExecuteCommand(107, dataToSend);
@@ -686,9 +684,8 @@ namespace Sybedor.Api.FiscalPrinter
 		public FiscalResponse ExecuteCommand107Variant8Version0()
 		{
 			string dataToSend = "";
-			// (char)78 is 'N' and takes no PLU. Nine comma-separated fields are expected in the
-			// reply.
-			dataToSend += (char)(78);
+			// 'N' takes no PLU. Nine comma-separated fields are expected in the reply.
+			dataToSend += 'N';
 
 			string receivedLine = ExecuteCommand(107, dataToSend);
 
@@ -723,9 +720,9 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			string dataToSend = "";
-			// (char)102 is the lowercase 'f' and is distinct from 'F'. Nine reply fields are
+			// The lowercase 'f' is distinct from 'F'. Nine reply fields are
 			// expected, with the error code on its own.
-			dataToSend += (char)(102);
+			dataToSend += 'f';
 			dataToSend += targetItemPlu;
 
 			string receivedLine = ExecuteCommand(107, dataToSend);
@@ -761,8 +758,8 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			string dataToSend = "";
-			// (char)108 is the lowercase 'l'. Nine reply fields are expected.
-			dataToSend += (char)(108);
+			// For the lowercase 'l', nine reply fields are expected.
+			dataToSend += 'l';
 			dataToSend += targetItemPlu;
 
 			string receivedLine = ExecuteCommand(107, dataToSend);
@@ -785,8 +782,8 @@ namespace Sybedor.Api.FiscalPrinter
 		public FiscalResponse ExecuteCommand107Variant11Version0()
 		{
 			string dataToSend = "";
-			// (char)110 is the lowercase 'n' and takes no PLU. Nine reply fields are expected.
-			dataToSend += (char)(110);
+			// The lowercase 'n' takes no PLU. Nine reply fields are expected.
+			dataToSend += 'n';
 
 			string receivedLine = ExecuteCommand(107, dataToSend);
 
@@ -821,8 +818,8 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			string dataToSend = "";
-			// (char)88 is 'X'. Only the error code and the PLU are read from the reply.
-			dataToSend += (char)(88);
+			// For 'X', only the error code and the PLU are read from the reply.
+			dataToSend += 'X';
 			dataToSend += targetItemPlu;
 
 			string receivedLine = ExecuteCommand(107, dataToSend);
@@ -851,9 +848,8 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			string dataToSend = "";
-			// (char)120 is the lowercase 'x'. Only the error code and the PLU are read from the
-			// reply.
-			dataToSend += (char)(120);
+			// For the lowercase 'x', only the error code and the PLU are read from the reply.
+			dataToSend += 'x';
 			dataToSend += targetItemPlu;
 
 			string receivedLine = ExecuteCommand(107, dataToSend);

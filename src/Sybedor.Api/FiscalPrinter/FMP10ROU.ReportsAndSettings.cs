@@ -102,7 +102,7 @@ namespace Sybedor.Api.FiscalPrinter
 			outputParameters += sellWithAbsoluteSumDiscount;
 
 			// execute script command
-			ExecuteCommand((byte)58, outputParameters);
+			ExecuteCommand(58, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -199,7 +199,7 @@ namespace Sybedor.Api.FiscalPrinter
 			outputParameters += sellWithAbsoluteSumDiscount;
 
 			// execute script command
-			ExecuteCommand((byte)58, outputParameters);
+			ExecuteCommand(58, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -284,7 +284,7 @@ namespace Sybedor.Api.FiscalPrinter
 			outputParameters += sellWithPercentDiscount;
 
 			// execute script command
-			ExecuteCommand((byte)58, outputParameters);
+			ExecuteCommand(58, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -378,7 +378,7 @@ namespace Sybedor.Api.FiscalPrinter
 			outputParameters += sellWithPercentDiscount;
 
 			// execute script command
-			ExecuteCommand((byte)58, outputParameters);
+			ExecuteCommand(58, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -397,7 +397,7 @@ namespace Sybedor.Api.FiscalPrinter
 			string outputParameters = "";
 
 			// execute script command
-			ExecuteCommand((byte)60, outputParameters);
+			ExecuteCommand(60, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -483,7 +483,7 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			// execute script command
-			ExecuteCommand((byte)61, outputParameters);
+			ExecuteCommand(61, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -507,12 +507,12 @@ namespace Sybedor.Api.FiscalPrinter
 			string outputParameters = "";
 
 			// execute script command
-			string outputText = ExecuteCommand((byte)62, outputParameters);
+			string outputText = ExecuteCommand(62, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
 			// The raw reply text is returned unsplit.
-			result.Put("outputText", (string)outputText);
+			result.Put("outputText", outputText);
 
 			return result;
 		}
@@ -551,7 +551,7 @@ namespace Sybedor.Api.FiscalPrinter
 			string outputParameters = "";
 
 			// execute script command
-			string outputText = ExecuteCommand((byte)64, outputParameters);
+			string outputText = ExecuteCommand(64, outputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
@@ -560,18 +560,18 @@ namespace Sybedor.Api.FiscalPrinter
 			// code and the rest is the receipt count. For example, a first field of "0123" gives
 			// errorCode "0" and receiptCount "123". At least eight comma-separated fields are
 			// expected. Fewer would make the indexing below throw.
-			result.Put("errorCode", (string)outputParameterStrings[0].Substring(0, 1));
+			result.Put("errorCode", outputParameterStrings[0].Substring(0, 1));
 			// Substring(1) on a one-character field yields an empty receiptCount rather than an
 			// error.
-			result.Put("receiptCount", (string)outputParameterStrings[0].Substring(1));
-			result.Put("totalSumInTaxGroupA", (string)outputParameterStrings[1].Substring(0));
-			result.Put("totalSumInTaxGroupB", (string)outputParameterStrings[2].Substring(0));
-			result.Put("totalSumInTaxGroupC", (string)outputParameterStrings[3].Substring(0));
-			result.Put("totalSumInTaxGroupD", (string)outputParameterStrings[4].Substring(0));
-			result.Put("totalSumInTaxGroupE", (string)outputParameterStrings[5].Substring(0));
-			result.Put("specialTax", (string)outputParameterStrings[6].Substring(0));
+			result.Put("receiptCount", outputParameterStrings[0].Substring(1));
+			result.Put("totalSumInTaxGroupA", outputParameterStrings[1].Substring(0));
+			result.Put("totalSumInTaxGroupB", outputParameterStrings[2].Substring(0));
+			result.Put("totalSumInTaxGroupC", outputParameterStrings[3].Substring(0));
+			result.Put("totalSumInTaxGroupD", outputParameterStrings[4].Substring(0));
+			result.Put("totalSumInTaxGroupE", outputParameterStrings[5].Substring(0));
+			result.Put("specialTax", outputParameterStrings[6].Substring(0));
 			// The date field is taken whole in its DDMMYY form, and is the eighth field.
-			result.Put("fiscalRecordDate", (string)outputParameterStrings[7].Substring(0));
+			result.Put("fiscalRecordDate", outputParameterStrings[7].Substring(0));
 			return result;
 		}
 
@@ -601,19 +601,19 @@ namespace Sybedor.Api.FiscalPrinter
 			string outputParameters = "";
 
 			// execute script command
-			string outputText = ExecuteCommand((byte)65, outputParameters);
+			string outputText = ExecuteCommand(65, outputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
 			FiscalResponse result = new FiscalResponse();
 			// Here the tax group totals start at index 0, because this reply has no leading count
 			// field. Six fields are expected.
-			result.Put("totalSumInTaxGroupA", (string)outputParameterStrings[0]);
-			result.Put("totalSumInTaxGroupB", (string)outputParameterStrings[1]);
-			result.Put("totalSumInTaxGroupC", (string)outputParameterStrings[2]);
-			result.Put("totalSumInTaxGroupD", (string)outputParameterStrings[3]);
-			result.Put("totalSumInTaxGroupE", (string)outputParameterStrings[4]);
-			result.Put("specialTax", (string)outputParameterStrings[5]);
+			result.Put("totalSumInTaxGroupA", outputParameterStrings[0]);
+			result.Put("totalSumInTaxGroupB", outputParameterStrings[1]);
+			result.Put("totalSumInTaxGroupC", outputParameterStrings[2]);
+			result.Put("totalSumInTaxGroupD", outputParameterStrings[3]);
+			result.Put("totalSumInTaxGroupE", outputParameterStrings[4]);
+			result.Put("specialTax", outputParameterStrings[5]);
 			return result;
 		}
 
@@ -633,12 +633,12 @@ namespace Sybedor.Api.FiscalPrinter
 			string outputParameters = "";
 
 			// execute script command
-			string outputText = ExecuteCommand((byte)68, outputParameters);
+			string outputText = ExecuteCommand(68, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
 			// The raw reply is stored as the record count without being parsed.
-			result.Put("logicalFiscalRecordsCount", (string)outputText);
+			result.Put("logicalFiscalRecordsCount", outputText);
 			return result;
 		}
 
@@ -689,21 +689,21 @@ namespace Sybedor.Api.FiscalPrinter
 			outputParameters += reportTypeOption;
 
 			// execute script command
-			string outputText = ExecuteCommand((byte)69, outputParameters);
+			string outputText = ExecuteCommand(69, outputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
 			FiscalResponse result = new FiscalResponse();
 			// The first field is the report number and the second is the daily total. The
 			// per-group totals start at index 2, which is one place later than in command 65.
-			result.Put("fiscalRecordNumber", (string)outputParameterStrings[0]);
-			result.Put("totalSumForTheDay", (string)outputParameterStrings[1]);
-			result.Put("totalSumInTaxGroupA", (string)outputParameterStrings[2]);
-			result.Put("totalSumInTaxGroupB", (string)outputParameterStrings[3]);
-			result.Put("totalSumInTaxGroupC", (string)outputParameterStrings[4]);
-			result.Put("totalSumInTaxGroupD", (string)outputParameterStrings[5]);
-			result.Put("totalSumInTaxGroupE", (string)outputParameterStrings[6]);
-			result.Put("totalSumInSpecialTax", (string)outputParameterStrings[7]);
+			result.Put("fiscalRecordNumber", outputParameterStrings[0]);
+			result.Put("totalSumForTheDay", outputParameterStrings[1]);
+			result.Put("totalSumInTaxGroupA", outputParameterStrings[2]);
+			result.Put("totalSumInTaxGroupB", outputParameterStrings[3]);
+			result.Put("totalSumInTaxGroupC", outputParameterStrings[4]);
+			result.Put("totalSumInTaxGroupD", outputParameterStrings[5]);
+			result.Put("totalSumInTaxGroupE", outputParameterStrings[6]);
+			result.Put("totalSumInSpecialTax", outputParameterStrings[7]);
 			return result;
 		}
 
@@ -748,17 +748,17 @@ namespace Sybedor.Api.FiscalPrinter
 			outputParameters += amountInOut;
 
 			// execute script command
-			string outputText = ExecuteCommand((byte)70, outputParameters);
+			string outputText = ExecuteCommand(70, outputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
 			FiscalResponse result = new FiscalResponse();
 			// Four comma-separated reply fields are required. Fewer would make the indexing throw
 			// IndexOutOfRangeException.
-			result.Put("exitCode", (string)outputParameterStrings[0]);
-			result.Put("sumInCashRegister", (string)outputParameterStrings[1]);
-			result.Put("totalForAllInputs", (string)outputParameterStrings[2]);
-			result.Put("totalForOutputs", (string)outputParameterStrings[3]);
+			result.Put("exitCode", outputParameterStrings[0]);
+			result.Put("sumInCashRegister", outputParameterStrings[1]);
+			result.Put("totalForAllInputs", outputParameterStrings[2]);
+			result.Put("totalForOutputs", outputParameterStrings[3]);
 			return result;
 		}
 
@@ -783,17 +783,17 @@ namespace Sybedor.Api.FiscalPrinter
 			string outputParameters = "";
 
 			// execute script command
-			string outputText = ExecuteCommand((byte)70, outputParameters);
+			string outputText = ExecuteCommand(70, outputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
 			FiscalResponse result = new FiscalResponse();
 			// The reply has the same layout as version 0, because the same command is used with an
 			// empty argument.
-			result.Put("exitCode", (string)outputParameterStrings[0]);
-			result.Put("sumInCashRegister", (string)outputParameterStrings[1]);
-			result.Put("totalForAllInputs", (string)outputParameterStrings[2]);
-			result.Put("totalForOutputs", (string)outputParameterStrings[3]);
+			result.Put("exitCode", outputParameterStrings[0]);
+			result.Put("sumInCashRegister", outputParameterStrings[1]);
+			result.Put("totalForAllInputs", outputParameterStrings[2]);
+			result.Put("totalForOutputs", outputParameterStrings[3]);
 			return result;
 		}
 
@@ -808,7 +808,7 @@ namespace Sybedor.Api.FiscalPrinter
 			string outputParameters = "";
 
 			// execute script command
-			ExecuteCommand((byte)71, outputParameters);
+			ExecuteCommand(71, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -857,7 +857,7 @@ namespace Sybedor.Api.FiscalPrinter
 			outputParameters += endRecordNumber;
 
 			// execute script command
-			ExecuteCommand((byte)73, outputParameters);
+			ExecuteCommand(73, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -896,16 +896,16 @@ namespace Sybedor.Api.FiscalPrinter
 			outputParameters += "T";
 
 			// execute script command
-			string outputText = ExecuteCommand((byte)76, outputParameters);
+			string outputText = ExecuteCommand(76, outputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
 			FiscalResponse result = new FiscalResponse();
 			// The reply is expected to have at least four comma-separated fields.
-			result.Put("receiptIsOpened", (string)outputParameterStrings[0]);
-			result.Put("countOfRegisteredSales", (string)outputParameterStrings[1]);
-			result.Put("lastFiscalReceiptAmount", (string)outputParameterStrings[2]);
-			result.Put("lastFiscalReceiptTender", (string)outputParameterStrings[3]);
+			result.Put("receiptIsOpened", outputParameterStrings[0]);
+			result.Put("countOfRegisteredSales", outputParameterStrings[1]);
+			result.Put("lastFiscalReceiptAmount", outputParameterStrings[2]);
+			result.Put("lastFiscalReceiptTender", outputParameterStrings[3]);
 			return result;
 		}
 
@@ -982,7 +982,7 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			// execute script command
-			ExecuteCommand((byte)79, outputParameters);
+			ExecuteCommand(79, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -1010,7 +1010,7 @@ namespace Sybedor.Api.FiscalPrinter
 			outputParameters += soundData;
 
 			// execute script command
-			ExecuteCommand((byte)80, outputParameters);
+			ExecuteCommand(80, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -1229,21 +1229,21 @@ namespace Sybedor.Api.FiscalPrinter
 			outputParameters += inputTaxGroupD;
 
 			// execute script command
-			string outputText = ExecuteCommand((byte)83, outputParameters);
+			string outputText = ExecuteCommand(83, outputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
 			FiscalResponse result = new FiscalResponse();
 			// The reply is read in the same order as the fields sent, and eight fields are
 			// expected.
-			result.Put("outputMultiplier", (string)outputParameterStrings[0]);
-			result.Put("outputDecimals", (string)outputParameterStrings[1]);
-			result.Put("outputCurrency", (string)outputParameterStrings[2]);
-			result.Put("outputEnabledTaxesArray", (string)outputParameterStrings[3]);
-			result.Put("outputTaxA", (string)outputParameterStrings[4]);
-			result.Put("outputTaxB", (string)outputParameterStrings[5]);
-			result.Put("outputTaxC", (string)outputParameterStrings[6]);
-			result.Put("outputTaxD", (string)outputParameterStrings[7]);
+			result.Put("outputMultiplier", outputParameterStrings[0]);
+			result.Put("outputDecimals", outputParameterStrings[1]);
+			result.Put("outputCurrency", outputParameterStrings[2]);
+			result.Put("outputEnabledTaxesArray", outputParameterStrings[3]);
+			result.Put("outputTaxA", outputParameterStrings[4]);
+			result.Put("outputTaxB", outputParameterStrings[5]);
+			result.Put("outputTaxC", outputParameterStrings[6]);
+			result.Put("outputTaxD", outputParameterStrings[7]);
 			return result;
 		}
 
@@ -1277,21 +1277,21 @@ namespace Sybedor.Api.FiscalPrinter
 			string outputParameters = "";
 
 			// execute script command
-			string outputText = ExecuteCommand((byte)83, outputParameters);
+			string outputText = ExecuteCommand(83, outputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
 			FiscalResponse result = new FiscalResponse();
 			// An empty argument makes command 83 return the current settings without changing
 			// them. The fields are read in the same order as in variant 0.
-			result.Put("outputMultiplier", (string)outputParameterStrings[0]);
-			result.Put("outputDecimals", (string)outputParameterStrings[1]);
-			result.Put("outputCurrency", (string)outputParameterStrings[2]);
-			result.Put("outputEnabledTaxesArray", (string)outputParameterStrings[3]);
-			result.Put("outputTaxA", (string)outputParameterStrings[4]);
-			result.Put("outputTaxB", (string)outputParameterStrings[5]);
-			result.Put("outputTaxC", (string)outputParameterStrings[6]);
-			result.Put("outputTaxD", (string)outputParameterStrings[7]);
+			result.Put("outputMultiplier", outputParameterStrings[0]);
+			result.Put("outputDecimals", outputParameterStrings[1]);
+			result.Put("outputCurrency", outputParameterStrings[2]);
+			result.Put("outputEnabledTaxesArray", outputParameterStrings[3]);
+			result.Put("outputTaxA", outputParameterStrings[4]);
+			result.Put("outputTaxB", outputParameterStrings[5]);
+			result.Put("outputTaxC", outputParameterStrings[6]);
+			result.Put("outputTaxD", outputParameterStrings[7]);
 			return result;
 		}
 
@@ -1358,7 +1358,7 @@ namespace Sybedor.Api.FiscalPrinter
 			outputParameters += barcodeData;
 
 			// execute script command
-			ExecuteCommand((byte)84, outputParameters);
+			ExecuteCommand(84, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -1427,7 +1427,7 @@ namespace Sybedor.Api.FiscalPrinter
 			outputParameters += barcodeData;
 
 			// execute script command
-			ExecuteCommand((byte)84, outputParameters);
+			ExecuteCommand(84, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -1529,7 +1529,7 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			// execute script command
-			string outputText = ExecuteCommand((byte)85, outputParameters);
+			string outputText = ExecuteCommand(85, outputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
@@ -1537,7 +1537,7 @@ namespace Sybedor.Api.FiscalPrinter
 			// Only the first character of the first comma-separated field is kept. Anything after
 			// it in that field, and every later field, is dropped. An empty reply field would make
 			// Substring(0, 1) throw.
-			result.Put("outputText", (string)outputParameterStrings[0].Substring(0, 1));
+			result.Put("outputText", outputParameterStrings[0].Substring(0, 1));
 			return result;
 		}
 
@@ -1600,13 +1600,13 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			// execute script command
-			string outputText = ExecuteCommand((byte)85, outputParameters);
+			string outputText = ExecuteCommand(85, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
 			// The whole reply is stored unsplit, so any commas in the reply remain part of the
 			// name.
-			result.Put("outputAdditionalPaymentName", (string)outputText);
+			result.Put("outputAdditionalPaymentName", outputText);
 			return result;
 		}
 
@@ -1626,12 +1626,12 @@ namespace Sybedor.Api.FiscalPrinter
 			string outputParameters = "";
 
 			// execute script command
-			string outputText = ExecuteCommand((byte)86, outputParameters);
+			string outputText = ExecuteCommand(86, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
 			// The reply is stored unchanged in its DDMMYY form.
-			result.Put("lastFiscalMemoryDate", (string)outputText);
+			result.Put("lastFiscalMemoryDate", outputText);
 			return result;
 		}
 
@@ -1676,7 +1676,7 @@ namespace Sybedor.Api.FiscalPrinter
 			outputParameters += secondsAfterFirstReceipt;
 
 			// execute script command
-			ExecuteCommand((byte)87, outputParameters);
+			ExecuteCommand(87, outputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -1717,7 +1717,7 @@ namespace Sybedor.Api.FiscalPrinter
 			outputParameters += "1";
 
 			// execute script command
-			string outputText = ExecuteCommand((byte)90, outputParameters);
+			string outputText = ExecuteCommand(90, outputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(new char[] {',',' '});
@@ -1725,14 +1725,14 @@ namespace Sybedor.Api.FiscalPrinter
 			// separate entries. Index 0 must be the printer name and index 7 the fiscal memory
 			// number. A space inside any field would shift every later index by one.
 			FiscalResponse result = new FiscalResponse();
-			result.Put("printerName", (string)outputParameterStrings[0]);
-			result.Put("firmwareRevision", (string)outputParameterStrings[1]);
-			result.Put("firmwareDate", (string)outputParameterStrings[2]);
-			result.Put("firmwareTime", (string)outputParameterStrings[3]);
-			result.Put("checkSum", (string)outputParameterStrings[4]);
-			result.Put("softwareSwitches", (string)outputParameterStrings[5]);
-			result.Put("serialNumber", (string)outputParameterStrings[6]);
-			result.Put("fiscalMemoryNumber", (string)outputParameterStrings[7]);
+			result.Put("printerName", outputParameterStrings[0]);
+			result.Put("firmwareRevision", outputParameterStrings[1]);
+			result.Put("firmwareDate", outputParameterStrings[2]);
+			result.Put("firmwareTime", outputParameterStrings[3]);
+			result.Put("checkSum", outputParameterStrings[4]);
+			result.Put("softwareSwitches", outputParameterStrings[5]);
+			result.Put("serialNumber", outputParameterStrings[6]);
+			result.Put("fiscalMemoryNumber", outputParameterStrings[7]);
 			return result;
 		}
 	}

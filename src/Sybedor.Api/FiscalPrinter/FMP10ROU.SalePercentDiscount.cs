@@ -83,7 +83,7 @@ namespace Sybedor.Api.FiscalPrinter
 			// The line feed is sent ahead of textRow2 with nothing before it, so the first row
 			// goes out empty and textRow2 follows as the second. For textRow2 "Milk", tax group
 			// "B", price "2.50" and discount "10", the full string is "\nMilk\tB2.50,10".
-			strCommandParameters += ((char)0x0A);
+			strCommandParameters += '\n';
 			if (this.AutoCutInputParameters == true)
 			{
 				// With verification on, text over 30 characters has already thrown -10502, so this
@@ -106,7 +106,7 @@ namespace Sybedor.Api.FiscalPrinter
 			// The tab closes the text part. The tax group follows it directly, and the price
 			// follows the tax group with no separator. The one-character limit is what keeps the
 			// boundary between tax group and price fixed.
-			strCommandParameters += ((char)0x09);
+			strCommandParameters += '\t';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (taxGroup.Length > 1)
@@ -201,7 +201,7 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			// As in version 4, the leading line feed leaves the first row empty, so textRow2 is
 			// the second row.
-			strCommandParameters += ((char)0x0A);
+			strCommandParameters += '\n';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (textRow2.Length > 30)
@@ -217,7 +217,7 @@ namespace Sybedor.Api.FiscalPrinter
 			{
 				strCommandParameters += textRow2;
 			}
-			strCommandParameters += ((char)0x09);
+			strCommandParameters += '\t';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (taxGroup.Length > 1)
@@ -234,9 +234,9 @@ namespace Sybedor.Api.FiscalPrinter
 				strCommandParameters += taxGroup;
 			}
 			strCommandParameters += itemPrice;
-			// Character 0x23 is '#', which introduces the special-tax value. Price "2.50", special
-			// tax "1" and discount "5" end the string as "2.50#1,5".
-			strCommandParameters += ((char)0x23);
+			// '#' introduces the special-tax value. Price "2.50", special tax "1" and discount "5"
+			// end the string as "2.50#1,5".
+			strCommandParameters += '#';
 			strCommandParameters += specialTax;
 			strCommandParameters += ",";
 			strCommandParameters += sellWithPercentDiscount;
@@ -318,7 +318,7 @@ namespace Sybedor.Api.FiscalPrinter
 			string strCommandParameters = "";			
 			
 			// As in version 4, textRow2 is sent as the second row after an empty first row.
-			strCommandParameters += ((char)0x0A);
+			strCommandParameters += '\n';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (textRow2.Length > 30)
@@ -334,7 +334,7 @@ namespace Sybedor.Api.FiscalPrinter
 			{
 				strCommandParameters += textRow2;
 			}
-			strCommandParameters += ((char)0x09);
+			strCommandParameters += '\t';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (taxGroup.Length > 1)
@@ -434,7 +434,7 @@ namespace Sybedor.Api.FiscalPrinter
 			string strCommandParameters = "";			
 			
 			// The leading line feed again leaves the first row empty.
-			strCommandParameters += ((char)0x0A);
+			strCommandParameters += '\n';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (textRow2.Length > 30)
@@ -450,7 +450,7 @@ namespace Sybedor.Api.FiscalPrinter
 			{
 				strCommandParameters += textRow2;
 			}
-			strCommandParameters += ((char)0x09);
+			strCommandParameters += '\t';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (taxGroup.Length > 1)
@@ -471,7 +471,7 @@ namespace Sybedor.Api.FiscalPrinter
 			// special tax "1" and discount "0" give "2.50*3#1,0".
 			strCommandParameters += "*";
 			strCommandParameters += itemQuantity;
-			strCommandParameters += ((char)0x23);
+			strCommandParameters += '#';
 			strCommandParameters += specialTax;
 			strCommandParameters += ",";
 			strCommandParameters += sellWithPercentDiscount;
@@ -556,7 +556,7 @@ namespace Sybedor.Api.FiscalPrinter
 			{
 				strCommandParameters += textRow1;
 			}
-			strCommandParameters += ((char)0x09);
+			strCommandParameters += '\t';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (taxGroup.Length > 1)
@@ -656,7 +656,7 @@ namespace Sybedor.Api.FiscalPrinter
 			{
 				strCommandParameters += textRow1;
 			}
-			strCommandParameters += ((char)0x09);
+			strCommandParameters += '\t';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (taxGroup.Length > 1)
@@ -674,7 +674,7 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 			strCommandParameters += itemPrice;
 			// '#' introduces the special tax: "Milk\tB2.50#1,5".
-			strCommandParameters += ((char)0x23);
+			strCommandParameters += '#';
 			strCommandParameters += specialTax;
 			strCommandParameters += ",";
 			strCommandParameters += sellWithPercentDiscount;
@@ -770,7 +770,7 @@ namespace Sybedor.Api.FiscalPrinter
 			{
 				strCommandParameters += textRow1;
 			}
-			strCommandParameters += ((char)0x09);
+			strCommandParameters += '\t';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (taxGroup.Length > 1)
@@ -881,7 +881,7 @@ namespace Sybedor.Api.FiscalPrinter
 			{
 				strCommandParameters += textRow1;
 			}
-			strCommandParameters += ((char)0x09);
+			strCommandParameters += '\t';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (taxGroup.Length > 1)
@@ -902,7 +902,7 @@ namespace Sybedor.Api.FiscalPrinter
 			// "Milk\tB2.50*3#1,0".
 			strCommandParameters += "*";
 			strCommandParameters += itemQuantity;
-			strCommandParameters += ((char)0x23);
+			strCommandParameters += '#';
 			strCommandParameters += specialTax;
 			strCommandParameters += ",";
 			strCommandParameters += sellWithPercentDiscount;
@@ -998,7 +998,7 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 			// The line feed separates the first row from the second. "Milk", "1L", "B", "2.50" and
 			// "10" give "Milk\n1L\tB2.50,10".
-			strCommandParameters += ((char)0x0A);
+			strCommandParameters += '\n';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (textRow2.Length > 30)
@@ -1016,7 +1016,7 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 			// The tab follows the second row, not the first, so the tax group comes after both
 			// rows.
-			strCommandParameters += ((char)0x09);
+			strCommandParameters += '\t';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (taxGroup.Length > 1)
@@ -1122,7 +1122,7 @@ namespace Sybedor.Api.FiscalPrinter
 				strCommandParameters += textRow1;
 			}
 			// The line feed goes between the two rows, as in version 12.
-			strCommandParameters += ((char)0x0A);
+			strCommandParameters += '\n';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (textRow2.Length > 30)
@@ -1138,7 +1138,7 @@ namespace Sybedor.Api.FiscalPrinter
 			{
 				strCommandParameters += textRow2;
 			}
-			strCommandParameters += ((char)0x09);
+			strCommandParameters += '\t';
 			if (this.AutoCutInputParameters == true)
 			{
 				if (taxGroup.Length > 1)
@@ -1156,7 +1156,7 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 			strCommandParameters += itemPrice;
 			// '#' introduces the special tax: "Milk\n1L\tB2.50#1,5".
-			strCommandParameters += ((char)0x23);
+			strCommandParameters += '#';
 			strCommandParameters += specialTax;
 			strCommandParameters += ",";
 			strCommandParameters += sellWithPercentDiscount;
