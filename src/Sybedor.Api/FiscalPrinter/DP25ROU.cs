@@ -285,11 +285,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x30, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("allReceiptNumber", fields[0]);
@@ -2236,11 +2234,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x32, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			// The first reply field carries a one-character result flag followed directly by the
@@ -2265,11 +2261,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x33, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("subTotal", fields[0]);
@@ -2297,11 +2291,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x33, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("subTotal", fields[0]);
@@ -2330,11 +2322,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x33, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("subTotal", fields[0]);
@@ -2410,11 +2400,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x35, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			// As in the report reply, the first character is the payment code and the rest of the
@@ -2500,11 +2488,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x35, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("paidCode", fields[0].Substring(0, 1));
@@ -2583,11 +2569,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x35, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("paidCode", fields[0].Substring(0, 1));
@@ -2683,11 +2667,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x35, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("paidCode", fields[0].Substring(0, 1));
@@ -2706,11 +2688,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x35, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("paidCode", fields[0].Substring(0, 1));
@@ -2745,11 +2725,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x35, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("paidCode", fields[0].Substring(0, 1));
@@ -2783,11 +2761,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x35, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("paidCode", fields[0].Substring(0, 1));
@@ -2836,11 +2812,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x35, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("paidCode", fields[0].Substring(0, 1));
@@ -2888,11 +2862,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x38, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("allReceipt", fields[0]);
@@ -3020,11 +2992,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x40, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			// The first character of the first field is split off as an error code and the rest as
@@ -3049,11 +3019,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x41, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("totalSumInTaxGroupA", fields[0]);
@@ -3094,11 +3062,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x45, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("fiscalRecordNumber", fields[0]);
@@ -3131,11 +3097,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x46, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("exitCode", fields[0]);
@@ -3152,11 +3116,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x46, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("exitCode", fields[0]);
@@ -3219,11 +3181,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x4A, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("statusByte0", fields[0]);
@@ -3243,11 +3203,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x4A, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("statusByte0", fields[0]);
@@ -3267,11 +3225,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x4C, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("receiptIsOpened", fields[0]);
@@ -3481,11 +3437,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x53, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("outputMultiplier", fields[0]);
@@ -3509,11 +3463,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x53, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("outputMultiplier", fields[0]);
@@ -3600,11 +3552,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x55, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			// Only the first character of the first reply field is kept.
@@ -3689,11 +3639,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x5A, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {',', ' '};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("printerName", fields[0]);
@@ -3807,11 +3755,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x61, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("taxGroupA", fields[0]);
@@ -4008,11 +3954,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x67, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("saleVoidIsPossible", fields[0]);
@@ -4067,11 +4011,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x6C, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("fiscalRecordNumber", fields[0]);
@@ -4115,11 +4057,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x6E, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("paidInCash", fields[0]);
@@ -4214,10 +4154,8 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x6F, data);
 			
-			string text = response;
-			
 			FiscalResponse result = new FiscalResponse();
-			result.Put("errorCode", text);
+			result.Put("errorCode", response);
 			
 			return result;
 		}
@@ -4312,10 +4250,8 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x6F, data);
 			
-			string text = response;
-			
 			FiscalResponse result = new FiscalResponse();
-			result.Put("errorCode", text);
+			result.Put("errorCode", response);
 			
 			return result;
 		}
@@ -4367,10 +4303,8 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x6F, data);
 			
-			string text = response;
-			
 			FiscalResponse result = new FiscalResponse();
-			result.Put("errorCode", text);
+			result.Put("errorCode", response);
 			
 			return result;
 		}
@@ -4404,13 +4338,11 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x70, data);
 			
-			string text = response;
-			
 			// Splitting on both "," and ";" puts eleven values into one field array, so a reply
 			// with fewer fields throws at the missing index.
 			char[] separators = new char[] {',', ';'};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("receiptCountForOperator", fields[0]);
@@ -4463,11 +4395,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x72, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("errorCode", fields[0]);
@@ -4502,11 +4432,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x72, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("errorCode", fields[0]);
@@ -4552,11 +4480,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x72, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("errorCode", fields[0]);
@@ -4591,11 +4517,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x72, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("errorCode", fields[0]);
@@ -4638,11 +4562,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x72, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("errorCode", fields[0]);
@@ -4677,11 +4599,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x72, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("errorCode", fields[0]);
@@ -4722,11 +4642,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x72, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("errorCode", fields[0]);
@@ -4759,11 +4677,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x72, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("errorCode", fields[0]);
@@ -4795,11 +4711,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x72, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("errorCode", fields[0]);
@@ -4833,11 +4747,9 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			string response = ExecuteCommand(0x72, data);
 			
-			string text = response;
-			
 			char[] separators = new char[] {','};
 			
-			string[] fields = text.Split(separators);
+			string[] fields = response.Split(separators);
 			
 			FiscalResponse result = new FiscalResponse();
 			result.Put("errorCode", fields[0]);

@@ -89,7 +89,7 @@ namespace Sybedor.Api.FiscalPrinter
 			}
 
 			// The reply line is not parsed; the caller always gets an empty response.
-			string receivedLine = ExecuteCommand(94, dataToSend);
+			ExecuteCommand(94, dataToSend);
 
 			FiscalResponse response = new FiscalResponse();
 			return response;
@@ -116,7 +116,7 @@ namespace Sybedor.Api.FiscalPrinter
 			dataToSend += ',';
 			dataToSend += endFiscalRecordNumber;
 
-			string receivedLine = ExecuteCommand(95, dataToSend);
+			ExecuteCommand(95, dataToSend);
 
 			FiscalResponse response = new FiscalResponse();
 			return response;
@@ -217,7 +217,7 @@ namespace Sybedor.Api.FiscalPrinter
 				dataToSend += newOperatorPassword;
 			}
 
-			string receivedLine = ExecuteCommand(101, dataToSend);
+			ExecuteCommand(101, dataToSend);
 
 			FiscalResponse response = new FiscalResponse();
 			return response;
@@ -282,7 +282,7 @@ namespace Sybedor.Api.FiscalPrinter
 				dataToSend += operatorName;
 			}
 
-			string receivedLine = ExecuteCommand(102, dataToSend);
+			ExecuteCommand(102, dataToSend);
 
 			FiscalResponse response = new FiscalResponse();
 			return response;
@@ -313,7 +313,7 @@ namespace Sybedor.Api.FiscalPrinter
 		{
 			string dataToSend = "";
 
-			string receivedLine = ExecuteCommand(105, dataToSend);
+			ExecuteCommand(105, dataToSend);
 
 			FiscalResponse response = new FiscalResponse();
 			return response;

@@ -54,7 +54,7 @@ namespace Sybedor.Api.FiscalPrinter
 		}
 		string inputParams = "";
 		inputParams += receiptCount;
-		string response = ExecuteCommand(0x6d, inputParams);
+		ExecuteCommand(0x6d, inputParams);
 		FiscalResponse fiscalResponse = new FiscalResponse();
 		return fiscalResponse;
 	    }
@@ -725,7 +725,7 @@ namespace Sybedor.Api.FiscalPrinter
 		inputParams += rowNumber;
 		inputParams += ",";
 		inputParams += rowData;
-		string response = ExecuteCommand(0x73, inputParams);
+		ExecuteCommand(0x73, inputParams);
 		FiscalResponse fiscalResponse = new FiscalResponse();
 		return fiscalResponse;
 	    }
@@ -832,7 +832,7 @@ namespace Sybedor.Api.FiscalPrinter
 	    {
 		string inputParams = "";
 		inputParams += "PL";
-		string response = ExecuteCommand(0x7a, inputParams);
+		ExecuteCommand(0x7a, inputParams);
 		FiscalResponse fiscalResponse = new FiscalResponse();
 		return fiscalResponse;
 	    }
@@ -840,7 +840,7 @@ namespace Sybedor.Api.FiscalPrinter
 	    {
 		string inputParams = "";
 		inputParams += "CL";
-		string response = ExecuteCommand(0x7a, inputParams);
+		ExecuteCommand(0x7a, inputParams);
 		FiscalResponse fiscalResponse = new FiscalResponse();
 		return fiscalResponse;
 	    }
@@ -851,7 +851,7 @@ namespace Sybedor.Api.FiscalPrinter
 	    {
 		string inputParams = "";
 		inputParams += "E";
-		string response = ExecuteCommand(0x7a, inputParams);
+		ExecuteCommand(0x7a, inputParams);
 		FiscalResponse fiscalResponse = new FiscalResponse();
 		return fiscalResponse;
 	    }

@@ -521,19 +521,18 @@ namespace Sybedor.Api.FiscalPrinter
             string result = ExecuteCommand(48, inputParams);
 
             //[Parse output parameters]
-            string temp = result;
-            string[] m_1;
+            string[] fields;
             FiscalResponse response;
             char[] splitter = { ',' };
             // The reply is split on commas. The first two parts are read as the receipt counters.
-            // A reply with no comma leaves m_1 with one element, and reading m_1[1] then throws
-            // IndexOutOfRangeException.
-            m_1 = temp.Split(splitter);
+            // A reply with no comma leaves fields with one element, and reading fields[1] then
+            // throws IndexOutOfRangeException.
+            fields = result.Split(splitter);
 
             // Response  
             response = new FiscalResponse();
-            response.Put("allReceiptNumber", m_1[0]);
-            response.Put("fiscalReceiptNumber", m_1[1]);
+            response.Put("allReceiptNumber", fields[0]);
+            response.Put("fiscalReceiptNumber", fields[1]);
 
 
 
