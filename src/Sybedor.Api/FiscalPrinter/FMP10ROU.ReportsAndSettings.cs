@@ -87,22 +87,22 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
-			outputParameters += signPlu;
+			// generate input parameters string
+			string inputParameters = "";
+			inputParameters += signPlu;
 			// The separator between quantity and the discount value tells the device which kind of
 			// sale this is. Here "*" follows the PLU and ";" marks an absolute discount. For
 			// example, "12*1.500;5.00" sells PLU 12, quantity 1.500, with a 5.00 absolute
 			// discount.
-			outputParameters += "*";
-			outputParameters += itemQuantity;
+			inputParameters += "*";
+			inputParameters += itemQuantity;
 			// ";" is what marks the amount as absolute. The percent variants use "," instead, so
 			// swapping the two changes the meaning of the amount.
-			outputParameters += ";";
-			outputParameters += sellWithAbsoluteSumDiscount;
+			inputParameters += ";";
+			inputParameters += sellWithAbsoluteSumDiscount;
 
 			// execute script command
-			ExecuteCommand(58, outputParameters);
+			ExecuteCommand(58, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -185,21 +185,21 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
-			outputParameters += signPlu;
-			outputParameters += "*";
-			outputParameters += itemQuantity;
+			// generate input parameters string
+			string inputParameters = "";
+			inputParameters += signPlu;
+			inputParameters += "*";
+			inputParameters += itemQuantity;
 			// "#" places the special tax between the quantity and the discount. For example,
 			// "12*2#1;3.00" uses PLU 12, quantity 2, special tax 1 and an absolute discount of
 			// 3.00.
-			outputParameters += "#";
-			outputParameters += specialTax;
-			outputParameters += ";";
-			outputParameters += sellWithAbsoluteSumDiscount;
+			inputParameters += "#";
+			inputParameters += specialTax;
+			inputParameters += ";";
+			inputParameters += sellWithAbsoluteSumDiscount;
 
 			// execute script command
-			ExecuteCommand(58, outputParameters);
+			ExecuteCommand(58, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -273,18 +273,18 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
-			outputParameters += signPlu;
-			outputParameters += "*";
-			outputParameters += itemQuantity;
+			// generate input parameters string
+			string inputParameters = "";
+			inputParameters += signPlu;
+			inputParameters += "*";
+			inputParameters += itemQuantity;
 			// "," marks the following value as a percent discount, as opposed to the ";" used for
 			// absolute discounts. For example, "7*1,10" sells PLU 7, quantity 1, at 10 percent.
-			outputParameters += ",";
-			outputParameters += sellWithPercentDiscount;
+			inputParameters += ",";
+			inputParameters += sellWithPercentDiscount;
 
 			// execute script command
-			ExecuteCommand(58, outputParameters);
+			ExecuteCommand(58, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -365,20 +365,20 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
-			outputParameters += signPlu;
-			outputParameters += "*";
-			outputParameters += itemQuantity;
+			// generate input parameters string
+			string inputParameters = "";
+			inputParameters += signPlu;
+			inputParameters += "*";
+			inputParameters += itemQuantity;
 			// The order is PLU, "*", quantity, "#", special tax, ",", percent. For example,
 			// "7*1#2,10".
-			outputParameters += "#";
-			outputParameters += specialTax;
-			outputParameters += ",";
-			outputParameters += sellWithPercentDiscount;
+			inputParameters += "#";
+			inputParameters += specialTax;
+			inputParameters += ",";
+			inputParameters += sellWithPercentDiscount;
 
 			// execute script command
-			ExecuteCommand(58, outputParameters);
+			ExecuteCommand(58, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -393,11 +393,11 @@ namespace Sybedor.Api.FiscalPrinter
 		{
 			
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 
 			// execute script command
-			ExecuteCommand(60, outputParameters);
+			ExecuteCommand(60, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -439,8 +439,8 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 			// Truncation only matters when verification is off. With VerifyInputParameters on, any
 			// value longer than 8 has already been rejected. For example, with verification off
 			// and cutting on, "123456789" is sent as "12345678".
@@ -451,39 +451,39 @@ namespace Sybedor.Api.FiscalPrinter
 				// ArgumentException.
 				if (targetDate.Length > (8))
 				{
-					outputParameters += targetDate.Substring(0, 8);
+					inputParameters += targetDate.Substring(0, 8);
 				}
 				else
 				{
-					outputParameters += targetDate;
+					inputParameters += targetDate;
 				}
 			}
 			else
 			{
-					outputParameters += targetDate;
+					inputParameters += targetDate;
 				
 			}
 			// A space, not a comma, separates the date from the time in this command.
-			outputParameters += " ";
+			inputParameters += " ";
 			if (AutoCutInputParameters)
 			{
 				if (targetTime.Length > (8))
 				{
-					outputParameters += targetTime.Substring(0, 8);
+					inputParameters += targetTime.Substring(0, 8);
 				}
 				else
 				{
-					outputParameters += targetTime;
+					inputParameters += targetTime;
 				}
 			}
 			else
 			{
-					outputParameters += targetTime;
+					inputParameters += targetTime;
 				
 			}
 
 			// execute script command
-			ExecuteCommand(61, outputParameters);
+			ExecuteCommand(61, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -503,11 +503,11 @@ namespace Sybedor.Api.FiscalPrinter
 		{
 			
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 
 			// execute script command
-			string outputText = ExecuteCommand(62, outputParameters);
+			string outputText = ExecuteCommand(62, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -547,11 +547,11 @@ namespace Sybedor.Api.FiscalPrinter
 		{
 			
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 
 			// execute script command
-			string outputText = ExecuteCommand(64, outputParameters);
+			string outputText = ExecuteCommand(64, inputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
@@ -597,11 +597,11 @@ namespace Sybedor.Api.FiscalPrinter
 		{
 			
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 
 			// execute script command
-			string outputText = ExecuteCommand(65, outputParameters);
+			string outputText = ExecuteCommand(65, inputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
@@ -629,11 +629,11 @@ namespace Sybedor.Api.FiscalPrinter
 		{
 			
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 
 			// execute script command
-			string outputText = ExecuteCommand(68, outputParameters);
+			string outputText = ExecuteCommand(68, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -684,12 +684,12 @@ namespace Sybedor.Api.FiscalPrinter
 				
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
-			outputParameters += reportTypeOption;
+			// generate input parameters string
+			string inputParameters = "";
+			inputParameters += reportTypeOption;
 
 			// execute script command
-			string outputText = ExecuteCommand(69, outputParameters);
+			string outputText = ExecuteCommand(69, inputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
@@ -741,14 +741,14 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 			// The amount is sent as given. Version 1 sends nothing and only reads the current
 			// totals.
-			outputParameters += amountInOut;
+			inputParameters += amountInOut;
 
 			// execute script command
-			string outputText = ExecuteCommand(70, outputParameters);
+			string outputText = ExecuteCommand(70, inputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
@@ -779,11 +779,11 @@ namespace Sybedor.Api.FiscalPrinter
 		{
 			
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 
 			// execute script command
-			string outputText = ExecuteCommand(70, outputParameters);
+			string outputText = ExecuteCommand(70, inputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
@@ -804,11 +804,11 @@ namespace Sybedor.Api.FiscalPrinter
 		{
 			
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 
 			// execute script command
-			ExecuteCommand(71, outputParameters);
+			ExecuteCommand(71, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -849,15 +849,15 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 			// The start and end record numbers are joined with ",", for example "0001,0010".
-			outputParameters += startRecordNumber;
-			outputParameters += ",";
-			outputParameters += endRecordNumber;
+			inputParameters += startRecordNumber;
+			inputParameters += ",";
+			inputParameters += endRecordNumber;
 
 			// execute script command
-			ExecuteCommand(73, outputParameters);
+			ExecuteCommand(73, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -890,13 +890,13 @@ namespace Sybedor.Api.FiscalPrinter
 		{
 			
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 			// The fixed argument "T" is always sent with command 76.
-			outputParameters += "T";
+			inputParameters += "T";
 
 			// execute script command
-			string outputText = ExecuteCommand(76, outputParameters);
+			string outputText = ExecuteCommand(76, inputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
@@ -942,47 +942,47 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 			// The 6-character limit matches the DDMMYY format. Truncation keeps the first six
 			// characters, so "0101241" becomes "010124".
 			if (AutoCutInputParameters)
 			{
 				if (startDate.Length > (6))
 				{
-					outputParameters += startDate.Substring(0, 6);
+					inputParameters += startDate.Substring(0, 6);
 				}
 				else
 				{
-					outputParameters += startDate;
+					inputParameters += startDate;
 				}
 			}
 			else
 			{
-					outputParameters += startDate;
+					inputParameters += startDate;
 				
 			}
 			// "," separates the start date from the end date.
-			outputParameters += ",";
+			inputParameters += ",";
 			if (AutoCutInputParameters)
 			{
 				if (endDate.Length > (6))
 				{
-					outputParameters += endDate.Substring(0, 6);
+					inputParameters += endDate.Substring(0, 6);
 				}
 				else
 				{
-					outputParameters += endDate;
+					inputParameters += endDate;
 				}
 			}
 			else
 			{
-					outputParameters += endDate;
+					inputParameters += endDate;
 				
 			}
 
 			// execute script command
-			ExecuteCommand(79, outputParameters);
+			ExecuteCommand(79, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -1004,13 +1004,13 @@ namespace Sybedor.Api.FiscalPrinter
 		{
 			
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 			// The sound argument is sent unchecked, even when verification is enabled.
-			outputParameters += soundData;
+			inputParameters += soundData;
 
 			// execute script command
-			ExecuteCommand(80, outputParameters);
+			ExecuteCommand(80, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -1173,63 +1173,63 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 			// The order of fields is multiplier, decimals, currency, enabled taxes, then tax A to
 			// D, all separated by commas. The reply is read back in the same order.
-			outputParameters += inputMultiplier;
-			outputParameters += ",";
-			outputParameters += inputDecimals;
-			outputParameters += ",";
+			inputParameters += inputMultiplier;
+			inputParameters += ",";
+			inputParameters += inputDecimals;
+			inputParameters += ",";
 			// A currency longer than 6 characters is cut only when verification is off. With
 			// verification on, it was already rejected at the length check above.
 			if (AutoCutInputParameters)
 			{
 				if (inputCurrency.Length > (6))
 				{
-					outputParameters += inputCurrency.Substring(0, 6);
+					inputParameters += inputCurrency.Substring(0, 6);
 				}
 				else
 				{
-					outputParameters += inputCurrency;
+					inputParameters += inputCurrency;
 				}
 			}
 			else
 			{
-					outputParameters += inputCurrency;
+					inputParameters += inputCurrency;
 				
 			}
-			outputParameters += ",";
+			inputParameters += ",";
 			// The enabled-taxes field is limited to 8 characters, both in validation and when
 			// cutting.
 			if (AutoCutInputParameters)
 			{
 				if (inputEnabledTaxesArray.Length > (8))
 				{
-					outputParameters += inputEnabledTaxesArray.Substring(0, 8);
+					inputParameters += inputEnabledTaxesArray.Substring(0, 8);
 				}
 				else
 				{
-					outputParameters += inputEnabledTaxesArray;
+					inputParameters += inputEnabledTaxesArray;
 				}
 			}
 			else
 			{
-					outputParameters += inputEnabledTaxesArray;
+					inputParameters += inputEnabledTaxesArray;
 				
 			}
 			// The four tax values are appended uncut. Their format was checked only by notDouble.
-			outputParameters += ",";
-			outputParameters += inputTaxGroupA;
-			outputParameters += ",";
-			outputParameters += inputTaxGroupB;
-			outputParameters += ",";
-			outputParameters += inputTaxGroupC;
-			outputParameters += ",";
-			outputParameters += inputTaxGroupD;
+			inputParameters += ",";
+			inputParameters += inputTaxGroupA;
+			inputParameters += ",";
+			inputParameters += inputTaxGroupB;
+			inputParameters += ",";
+			inputParameters += inputTaxGroupC;
+			inputParameters += ",";
+			inputParameters += inputTaxGroupD;
 
 			// execute script command
-			string outputText = ExecuteCommand(83, outputParameters);
+			string outputText = ExecuteCommand(83, inputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
@@ -1273,11 +1273,11 @@ namespace Sybedor.Api.FiscalPrinter
 		{
 			
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 
 			// execute script command
-			string outputText = ExecuteCommand(83, outputParameters);
+			string outputText = ExecuteCommand(83, inputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
@@ -1334,31 +1334,31 @@ namespace Sybedor.Api.FiscalPrinter
 				
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 			if (AutoCutInputParameters)
 			{
 				if (barcodeType.Length > (1))
 				{
-					outputParameters += barcodeType.Substring(0, 1);
+					inputParameters += barcodeType.Substring(0, 1);
 				}
 				else
 				{
-					outputParameters += barcodeType;
+					inputParameters += barcodeType;
 				}
 			}
 			else
 			{
-					outputParameters += barcodeType;
+					inputParameters += barcodeType;
 				
 			}
 			// "," separates the barcode type from the barcode data. The barcode data is sent uncut
 			// and without a length check.
-			outputParameters += ",";
-			outputParameters += barcodeData;
+			inputParameters += ",";
+			inputParameters += barcodeData;
 
 			// execute script command
-			ExecuteCommand(84, outputParameters);
+			ExecuteCommand(84, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -1403,31 +1403,31 @@ namespace Sybedor.Api.FiscalPrinter
 				
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 			if (AutoCutInputParameters)
 			{
 				if (barcodeType.Length > (1))
 				{
-					outputParameters += barcodeType.Substring(0, 1);
+					inputParameters += barcodeType.Substring(0, 1);
 				}
 				else
 				{
-					outputParameters += barcodeType;
+					inputParameters += barcodeType;
 				}
 			}
 			else
 			{
-					outputParameters += barcodeType;
+					inputParameters += barcodeType;
 				
 			}
 			// This variant differs from version 0 only in using ";" instead of "," between the
 			// barcode type and the data.
-			outputParameters += ";";
-			outputParameters += barcodeData;
+			inputParameters += ";";
+			inputParameters += barcodeData;
 
 			// execute script command
-			ExecuteCommand(84, outputParameters);
+			ExecuteCommand(84, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -1486,50 +1486,50 @@ namespace Sybedor.Api.FiscalPrinter
 			
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 			// The cut to 1 character takes effect only when verification is off. In that case an
 			// option such as "IX" is sent as "I".
 			if (AutoCutInputParameters)
 			{
 				if (additionalPaymentTypeOption.Length > (1))
 				{
-					outputParameters += additionalPaymentTypeOption.Substring(0, 1);
+					inputParameters += additionalPaymentTypeOption.Substring(0, 1);
 				}
 				else
 				{
-					outputParameters += additionalPaymentTypeOption;
+					inputParameters += additionalPaymentTypeOption;
 				}
 			}
 			else
 			{
-					outputParameters += additionalPaymentTypeOption;
+					inputParameters += additionalPaymentTypeOption;
 				
 			}
 			// "," separates the payment option from the name. Version 1 sends only the option,
 			// which the device treats as a read of the current name.
-			outputParameters += ",";
+			inputParameters += ",";
 			// The name is capped at 24 characters. With cutting on and verification off, a longer
 			// name keeps its first 24 characters.
 			if (AutoCutInputParameters)
 			{
 				if (inputAdditionalPaymentName.Length > (24))
 				{
-					outputParameters += inputAdditionalPaymentName.Substring(0, 24);
+					inputParameters += inputAdditionalPaymentName.Substring(0, 24);
 				}
 				else
 				{
-					outputParameters += inputAdditionalPaymentName;
+					inputParameters += inputAdditionalPaymentName;
 				}
 			}
 			else
 			{
-					outputParameters += inputAdditionalPaymentName;
+					inputParameters += inputAdditionalPaymentName;
 				
 			}
 
 			// execute script command
-			string outputText = ExecuteCommand(85, outputParameters);
+			string outputText = ExecuteCommand(85, inputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(',');
@@ -1578,29 +1578,29 @@ namespace Sybedor.Api.FiscalPrinter
 				if (!option_0_Found) 	throw new System.ArgumentException("Wrong input data. Error number(-10504)");
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 			// Only the option is sent. This is what distinguishes the read form from version 0,
 			// which also sends a name.
 			if (AutoCutInputParameters)
 			{
 				if (additionalPaymentTypeOption.Length > (1))
 				{
-					outputParameters += additionalPaymentTypeOption.Substring(0, 1);
+					inputParameters += additionalPaymentTypeOption.Substring(0, 1);
 				}
 				else
 				{
-					outputParameters += additionalPaymentTypeOption;
+					inputParameters += additionalPaymentTypeOption;
 				}
 			}
 			else
 			{
-					outputParameters += additionalPaymentTypeOption;
+					inputParameters += additionalPaymentTypeOption;
 				
 			}
 
 			// execute script command
-			string outputText = ExecuteCommand(85, outputParameters);
+			string outputText = ExecuteCommand(85, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -1622,11 +1622,11 @@ namespace Sybedor.Api.FiscalPrinter
 		{
 			
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 
 			// execute script command
-			string outputText = ExecuteCommand(86, outputParameters);
+			string outputText = ExecuteCommand(86, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -1671,12 +1671,12 @@ namespace Sybedor.Api.FiscalPrinter
 				}
 			}
 
-			// generate output parameters string
-			string outputParameters = "";
-			outputParameters += secondsAfterFirstReceipt;
+			// generate input parameters string
+			string inputParameters = "";
+			inputParameters += secondsAfterFirstReceipt;
 
 			// execute script command
-			ExecuteCommand(87, outputParameters);
+			ExecuteCommand(87, inputParameters);
 
 			// parse output parameters
 			FiscalResponse result = new FiscalResponse();
@@ -1710,14 +1710,14 @@ namespace Sybedor.Api.FiscalPrinter
 		{
 			
 
-			// generate output parameters string
-			string outputParameters = "";
+			// generate input parameters string
+			string inputParameters = "";
 			// The single argument "1" is always sent. Callers have no way to send a different
 			// argument to command 90.
-			outputParameters += "1";
+			inputParameters += "1";
 
 			// execute script command
-			string outputText = ExecuteCommand(90, outputParameters);
+			string outputText = ExecuteCommand(90, inputParameters);
 
 			// parse output parameters
 			string[] outputParameterStrings = outputText.Split(new char[] {',',' '});
