@@ -14,13 +14,11 @@ namespace Sybedor.Api.FiscalPrinter
 		/// </summary>
 		public FiscalResponse ExecuteCommand49Variant2Version4(string textRow2, string taxGroup, string itemPrice, string sellWithPercentDiscount)
 		{
-			#pragma warning disable 219
 			// Registers a sale line with the second text row, a tax group, a price and a percent
 			// discount. All checks run first and throw before anything is sent. The parameter
 			// string is then built in a fixed field order and sent as command 49.
 			// numRequestedValue holds each parsed number only long enough for its range test.
 			double numRequestedValue; // Requested value
-			#pragma warning restore 219
 			
 			// When VerifyInputParameters is false, no check runs and the inputs go out as given.
 			// If AutoCutInputParameters is on, textRow2 and taxGroup must still be non-null,
@@ -149,11 +147,9 @@ namespace Sybedor.Api.FiscalPrinter
 		/// </summary>
 		public FiscalResponse ExecuteCommand49Variant2Version5(string textRow2, string taxGroup, string itemPrice, string specialTax, string sellWithPercentDiscount)
 		{
-			#pragma warning disable 219
 			// Same layout as version 4, plus a special-tax field placed between the price and the
 			// discount.
 			double numRequestedValue; // Requested value
-			#pragma warning restore 219
 			
 			if (this.VerifyInputParameters == true)
 			{
@@ -254,10 +250,8 @@ namespace Sybedor.Api.FiscalPrinter
 		/// </summary>
 		public FiscalResponse ExecuteCommand49Variant2Version6(string textRow2, string taxGroup, string itemPrice, string itemQuantity, string sellWithPercentDiscount)
 		{
-			#pragma warning disable 219
 			// Same layout as version 4, plus a quantity that follows the price.
 			double numRequestedValue; // Requested value
-			#pragma warning restore 219
 			
 			if (this.VerifyInputParameters == true)
 			{
@@ -371,11 +365,9 @@ namespace Sybedor.Api.FiscalPrinter
 		/// </summary>
 		public FiscalResponse ExecuteCommand49Variant2Version7(string textRow2, string taxGroup, string itemPrice, string itemQuantity, string specialTax, string sellWithPercentDiscount)
 		{
-			#pragma warning disable 219
 			// This variant carries the second text row, tax group, price, quantity, special tax
 			// and discount.
 			double numRequestedValue; // Requested value
-			#pragma warning restore 219
 			
 			if (this.VerifyInputParameters == true)
 			{
@@ -489,11 +481,9 @@ namespace Sybedor.Api.FiscalPrinter
 		/// </summary>
 		public FiscalResponse ExecuteCommand49Variant2Version8(string textRow1, string taxGroup, string itemPrice, string sellWithPercentDiscount)
 		{
-			#pragma warning disable 219
 			// Uses textRow1 alone. No leading line feed is sent, so the text stands as the first
 			// row.
 			double numRequestedValue; // Requested value
-			#pragma warning restore 219
 			
 			if (this.VerifyInputParameters == true)
 			{
@@ -590,11 +580,9 @@ namespace Sybedor.Api.FiscalPrinter
 		/// </summary>
 		public FiscalResponse ExecuteCommand49Variant2Version9(string textRow1, string taxGroup, string itemPrice, string specialTax, string sellWithPercentDiscount)
 		{
-			#pragma warning disable 219
 			// First-row text with tax group, price, special tax and discount, and no leading line
 			// feed.
 			double numRequestedValue; // Requested value
-			#pragma warning restore 219
 			
 			if (this.VerifyInputParameters == true)
 			{
@@ -692,11 +680,9 @@ namespace Sybedor.Api.FiscalPrinter
 		/// </summary>
 		public FiscalResponse ExecuteCommand49Variant2Version10(string textRow1, string taxGroup, string itemPrice, string itemQuantity, string sellWithPercentDiscount)
 		{
-			#pragma warning disable 219
 			// First-row text with tax group, price, quantity and discount, and no leading line
 			// feed.
 			double numRequestedValue; // Requested value
-			#pragma warning restore 219
 			
 			if (this.VerifyInputParameters == true)
 			{
@@ -806,10 +792,8 @@ namespace Sybedor.Api.FiscalPrinter
 		/// </summary>
 		public FiscalResponse ExecuteCommand49Variant2Version11(string textRow1, string taxGroup, string itemPrice, string itemQuantity, string specialTax, string sellWithPercentDiscount)
 		{
-			#pragma warning disable 219
 			// First-row text with tax group, price, quantity, special tax and discount.
 			double numRequestedValue; // Requested value
-			#pragma warning restore 219
 			
 			if (this.VerifyInputParameters == true)
 			{
@@ -920,11 +904,9 @@ namespace Sybedor.Api.FiscalPrinter
 		/// </summary>
 		public FiscalResponse ExecuteCommand49Variant2Version12(string textRow1, string textRow2, string taxGroup, string itemPrice, string sellWithPercentDiscount)
 		{
-			#pragma warning disable 219
 			// Sends both text rows. Each is checked against its own 30-character limit, so
 			// together they may reach 60 characters.
 			double numRequestedValue; // Requested value
-			#pragma warning restore 219
 			
 			if (this.VerifyInputParameters == true)
 			{
@@ -1049,10 +1031,8 @@ namespace Sybedor.Api.FiscalPrinter
 		/// </summary>
 		public FiscalResponse ExecuteCommand49Variant2Version13(string textRow1, string textRow2, string taxGroup, string itemPrice, string specialTax, string sellWithPercentDiscount)
 		{
-			#pragma warning disable 219
 			// Both text rows plus tax group, price, special tax and discount.
 			double numRequestedValue; // Requested value
-			#pragma warning restore 219
 			
 			if (this.VerifyInputParameters == true)
 			{
