@@ -22,7 +22,7 @@ namespace psConnectorHelper
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.pingButton = new System.Windows.Forms.Button();
             this.testButton = new System.Windows.Forms.Button();
-            this.cardVerifyBytton = new System.Windows.Forms.Button();
+            this.cardVerifyButton = new System.Windows.Forms.Button();
             this.logonButton = new System.Windows.Forms.Button();
             this.getrecordButton = new System.Windows.Forms.Button();
             this.reportButton = new System.Windows.Forms.Button();
@@ -82,7 +82,7 @@ namespace psConnectorHelper
             this.groupBoxAppearence = new System.Windows.Forms.GroupBox();
             this.buttonClearWindow = new System.Windows.Forms.Button();
             this.checkBoxAutoScroll = new System.Windows.Forms.CheckBox();
-            this.groupBox7 = new System.Windows.Forms.GroupBox();
+            this.groupBoxKeepAlive = new System.Windows.Forms.GroupBox();
             this.kaInactivityTimeoutBox = new System.Windows.Forms.TextBox();
             this.label15 = new System.Windows.Forms.Label();
             this.label16 = new System.Windows.Forms.Label();
@@ -95,7 +95,7 @@ namespace psConnectorHelper
             this.groupBox4.SuspendLayout();
             this.groupBox6.SuspendLayout();
             this.groupBoxAppearence.SuspendLayout();
-            this.groupBox7.SuspendLayout();
+            this.groupBoxKeepAlive.SuspendLayout();
             this.SuspendLayout();
             // 
             // saleButton
@@ -125,7 +125,7 @@ namespace psConnectorHelper
             this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBox1.Controls.Add(this.pingButton);
             this.groupBox1.Controls.Add(this.testButton);
-            this.groupBox1.Controls.Add(this.cardVerifyBytton);
+            this.groupBox1.Controls.Add(this.cardVerifyButton);
             this.groupBox1.Controls.Add(this.logonButton);
             this.groupBox1.Controls.Add(this.getrecordButton);
             this.groupBox1.Controls.Add(this.reportButton);
@@ -164,15 +164,15 @@ namespace psConnectorHelper
             this.testButton.UseVisualStyleBackColor = true;
             this.testButton.Click += new System.EventHandler(this.testButton_Click);
             // 
-            // cardVerifyBytton
+            // cardVerifyButton
             // 
-            this.cardVerifyBytton.Location = new System.Drawing.Point(6, 332);
-            this.cardVerifyBytton.Name = "cardVerifyBytton";
-            this.cardVerifyBytton.Size = new System.Drawing.Size(80, 23);
-            this.cardVerifyBytton.TabIndex = 3;
-            this.cardVerifyBytton.Text = "CardVerify";
-            this.cardVerifyBytton.UseVisualStyleBackColor = true;
-            this.cardVerifyBytton.Click += new System.EventHandler(this.cardVerifyButton_Click);
+            this.cardVerifyButton.Location = new System.Drawing.Point(6, 332);
+            this.cardVerifyButton.Name = "cardVerifyButton";
+            this.cardVerifyButton.Size = new System.Drawing.Size(80, 23);
+            this.cardVerifyButton.TabIndex = 3;
+            this.cardVerifyButton.Text = "CardVerify";
+            this.cardVerifyButton.UseVisualStyleBackColor = true;
+            this.cardVerifyButton.Click += new System.EventHandler(this.cardVerifyButton_Click);
             // 
             // logonButton
             // 
@@ -293,7 +293,7 @@ namespace psConnectorHelper
             this.tcpButton.TabIndex = 8;
             this.tcpButton.Text = "Tcp";
             this.tcpButton.UseVisualStyleBackColor = true;
-            this.tcpButton.CheckedChanged += new System.EventHandler(this.tcpButton1_CheckedChanged);
+            this.tcpButton.CheckedChanged += new System.EventHandler(this.tcpButton_CheckedChanged);
             // 
             // comButton
             // 
@@ -396,7 +396,7 @@ namespace psConnectorHelper
             this.cashbackBox.Size = new System.Drawing.Size(80, 20);
             this.cashbackBox.TabIndex = 18;
             this.cashbackBox.Text = "0";
-            this.cashbackBox.TextChanged += new System.EventHandler(this.cashbackBox_TextChanged_1);
+            this.cashbackBox.TextChanged += new System.EventHandler(this.cashbackBox_TextChanged);
             // 
             // label14
             // 
@@ -450,7 +450,7 @@ namespace psConnectorHelper
             this.currencyBox.Size = new System.Drawing.Size(80, 20);
             this.currencyBox.TabIndex = 9;
             this.currencyBox.Text = "946";
-            this.currencyBox.TextChanged += new System.EventHandler(this.textBox2_TextChanged);
+            this.currencyBox.TextChanged += new System.EventHandler(this.currencyBox_TextChanged);
             // 
             // crnBox
             // 
@@ -801,19 +801,19 @@ namespace psConnectorHelper
             this.checkBoxAutoScroll.Text = "Auto scroll out window";
             this.checkBoxAutoScroll.UseVisualStyleBackColor = true;
             // 
-            // groupBox7
+            // groupBoxKeepAlive
             // 
-            this.groupBox7.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox7.Controls.Add(this.kaInactivityTimeoutBox);
-            this.groupBox7.Controls.Add(this.label15);
-            this.groupBox7.Controls.Add(this.label16);
-            this.groupBox7.Controls.Add(this.kaIntervalBox);
-            this.groupBox7.Location = new System.Drawing.Point(600, 382);
-            this.groupBox7.Name = "groupBox7";
-            this.groupBox7.Size = new System.Drawing.Size(227, 81);
-            this.groupBox7.TabIndex = 21;
-            this.groupBox7.TabStop = false;
-            this.groupBox7.Text = "Keep-alive";
+            this.groupBoxKeepAlive.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBoxKeepAlive.Controls.Add(this.kaInactivityTimeoutBox);
+            this.groupBoxKeepAlive.Controls.Add(this.label15);
+            this.groupBoxKeepAlive.Controls.Add(this.label16);
+            this.groupBoxKeepAlive.Controls.Add(this.kaIntervalBox);
+            this.groupBoxKeepAlive.Location = new System.Drawing.Point(600, 382);
+            this.groupBoxKeepAlive.Name = "groupBoxKeepAlive";
+            this.groupBoxKeepAlive.Size = new System.Drawing.Size(227, 81);
+            this.groupBoxKeepAlive.TabIndex = 21;
+            this.groupBoxKeepAlive.TabStop = false;
+            this.groupBoxKeepAlive.Text = "Keep-alive";
             // 
             // kaInactivityTimeoutBox
             // 
@@ -854,7 +854,7 @@ namespace psConnectorHelper
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(833, 467);
-            this.Controls.Add(this.groupBox7);
+            this.Controls.Add(this.groupBoxKeepAlive);
             this.Controls.Add(this.groupBoxAppearence);
             this.Controls.Add(this.groupBox6);
             this.Controls.Add(this.groupBox4);
@@ -882,8 +882,8 @@ namespace psConnectorHelper
             this.groupBox6.PerformLayout();
             this.groupBoxAppearence.ResumeLayout(false);
             this.groupBoxAppearence.PerformLayout();
-            this.groupBox7.ResumeLayout(false);
-            this.groupBox7.PerformLayout();
+            this.groupBoxKeepAlive.ResumeLayout(false);
+            this.groupBoxKeepAlive.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -921,7 +921,7 @@ namespace psConnectorHelper
         private System.Windows.Forms.Button preauthButton;
         private System.Windows.Forms.Button balanceButton;
         private System.Windows.Forms.Button refundButton;
-        private System.Windows.Forms.Button cardVerifyBytton;
+        private System.Windows.Forms.Button cardVerifyButton;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label10;
@@ -955,7 +955,7 @@ namespace psConnectorHelper
         private System.Windows.Forms.GroupBox groupBoxMenuNavigator;
         private System.Windows.Forms.RadioButton radioButtonPOSMenuTransaction;
         private System.Windows.Forms.RadioButton radioButtonPosMenuIDLE;
-        private System.Windows.Forms.GroupBox groupBox7;
+        private System.Windows.Forms.GroupBox groupBoxKeepAlive;
         private System.Windows.Forms.TextBox kaInactivityTimeoutBox;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.Label label16;

@@ -129,7 +129,7 @@ namespace psConnectorHelper
             tcpButton.Enabled = false;
             ipBox.Enabled = false;
             portBox.Enabled = false;
-            this.groupBox7.Visible = false;
+            this.groupBoxKeepAlive.Visible = false;
 
 
             /**
@@ -187,7 +187,7 @@ namespace psConnectorHelper
         private void setButtonsEnabled(bool isEnabled)
         {
             runAll.Enabled =
-            cardVerifyBytton.Enabled =
+            cardVerifyButton.Enabled =
             saleButton.Enabled =
             voidButton.Enabled =
             refundButton.Enabled =
@@ -198,7 +198,7 @@ namespace psConnectorHelper
             settleButton.Enabled =
             reportButton.Enabled =
             getrecordButton.Enabled =
-            cardVerifyBytton.Enabled =
+            cardVerifyButton.Enabled =
             logonButton.Enabled =
             testButton.Enabled =
             pingButton.Enabled =
@@ -668,7 +668,7 @@ namespace psConnectorHelper
         }
         #endregion
 
-        private void tcpButton1_CheckedChanged(object sender, EventArgs e)
+        private void tcpButton_CheckedChanged(object sender, EventArgs e)
         {
             connection = Connection.TCP;
             configChanged();
@@ -737,7 +737,7 @@ namespace psConnectorHelper
             doTxn(Tnx.Refund);
         }
 
-        private void textBox2_TextChanged(object sender, EventArgs e)
+        private void currencyBox_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -838,7 +838,7 @@ namespace psConnectorHelper
             doTxn(Tnx.SaleCash);
         }
 
-        private void cashbackBox_TextChanged_1(object sender, EventArgs e)
+        private void cashbackBox_TextChanged(object sender, EventArgs e)
         {
 
         }
