@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
 using psecrlibrary;
@@ -405,7 +404,7 @@ namespace psConnectorHelper
             int txnCount = 0;
             // In run-all mode every Tnx value is sent in declaration order. Otherwise only the
             // requested one is sent.
-            Tnx[] runList = runAllFlag ? ((Tnx[])Enum.GetValues(typeof(Tnx))).Cast<Tnx>().ToArray() : new Tnx[] { tnx };
+            Tnx[] runList = runAllFlag ? (Tnx[])Enum.GetValues(typeof(Tnx)) : new Tnx[] { tnx };
 
             for (int j = 0; j < txnRepeat; j++)
             {
@@ -612,12 +611,12 @@ namespace psConnectorHelper
                     if (ip != null && !ip.Equals(""))
                     {
                         byte[] ipBytes = System.Text.Encoding.UTF8.GetBytes(ip);
-                        inputTlv.add((ushort)45107, ref ipBytes);
+                        inputTlv.add(45107, ref ipBytes);
                     }
                     if (port != null && !port.Equals(""))
                     {
                         byte[] portBytes = System.Text.Encoding.UTF8.GetBytes(port);
-                        inputTlv.add((ushort)45108, ref portBytes);
+                        inputTlv.add(45108, ref portBytes);
                     }
 
                     var request = TLVSerealizatorCs.toByteArray(inputTlv);

@@ -107,7 +107,7 @@ namespace psConnectorHelper
 
                         // The raw bytes are read again because the formatted hex text cannot be
                         // searched for binary tag patterns.
-                        byte[] bytes = container.get((ushort)40973);
+                        byte[] bytes = container.get(40973);
 
                         byte[] t16 = null;
                         // Each five-byte pattern is matched literally against the raw custom data.
