@@ -109,83 +109,26 @@ namespace psConnectorHelper
                         // searched for binary tag patterns.
                         byte[] bytes = container.get(40973);
 
-                        byte[] t16 = null;
                         // Each five-byte pattern is matched literally against the raw custom data.
                         // The pattern is followed by a one-byte length and then that many ASCII
-                        // bytes.
-                        t16 = new byte[] { 0xa0, 0x09, 0x00, 0x00, 0x00 };
-                        string rezid = ParseDataByTag(bytes, t16);
-
-                        byte[] t17 = null;
-                        t17 = new byte[] { 0xb0, 0x0c, 0x00, 0x00, 0x00 };
-                        string rezid1_1 = ParseDataByTag(bytes, t17);
-                        
-                        byte[] t17_2 = null;
-                        t17_2 = new byte[] { 0xb0, 0x0e, 0x00, 0x00, 0x00 };
-                        string rezid12 = ParseDataByTag(bytes, t17_2);
-                        byte[] t6 = null;
-                        t6 = new byte[] { 0xb0, 0x0f, 0x00, 0x00, 0x00 };
-                        string rezid2 = ParseDataByTag(bytes, t6);
-                        
-                        string rezid3 = "";
-                        byte[] t7 = null;
-                        t7 = new byte[] { 0xb0, 0x10, 0x00, 0x00, 0x00 };
-                        rezid3 = ParseDataByTag(bytes, t7);
-
-                        string rezid5 = "";
-                        byte[] t11_1 = null;
-                        t11_1 = new byte[] { 0xb0, 0x11, 0x00, 0x00, 0x00 };
-                        rezid5 = ParseDataByTag(bytes, t11_1);
-                        
-                        string rezid12_1 = "";
-                        byte[] t12_1 = null;
-                        t12_1 = new byte[] { 0xb0, 0x12, 0x00, 0x00, 0x00 };
-                        rezid12_1 = ParseDataByTag(bytes, t12_1);
-
-                        byte[] t13 = null;
-                        t13 = new byte[] { 0xb0, 0x15, 0x00, 0x00, 0x00 };
-                        string rezid13 = ParseDataByTag(bytes, t13);
-                        
-                        byte[] t13_2 = null;
-                        t13_2 = new byte[] { 0xb0, 0x1a, 0x00, 0x00, 0x00 };
-                        string rezid13_2 = ParseDataByTag(bytes, t13_2);
-
-                        byte[] t13_3 = null;
-                        t13_3 = new byte[] { 0xb0, 0x1b, 0x00, 0x00, 0x00 };
-                        string rezid13_3 = ParseDataByTag(bytes, t13_3);
-
-                        string rezid13_8 = "";
-                        byte[] t13_8 = null;
-                        t13_8 = new byte[] { 0xb0, 0x1c, 0x00, 0x00, 0x00 };
-                        rezid13_8 = ParseDataByTag(bytes, t13_8);
-                        
-                        string rezid13_9 = "";
-                        byte[] t13_9 = null;
-                        t13_9 = new byte[] { 0xb0, 0x1e, 0x00, 0x00, 0x00 };
-                        rezid13_9 = ParseDataByTag(bytes, t13_9);
-
-                        string rezid13_10 = "";
-                        byte[] t13_10 = null;
-                        t13_10 = new byte[] { 0xb0, 0x1f, 0x00, 0x00, 0x00 };
-                        rezid13_10 = ParseDataByTag(bytes, t13_10);
-                        
-                        byte[] t13_11 = null;
-                        t13_11 = new byte[] { 0xb0, 0x20, 0x00, 0x00, 0x00 };
-                        string rezid13_11 = ParseDataByTag(bytes, t13_11);
-
-                        string rezid5_1 = "";
-                        byte[] t5_1 = null;
-                        t5_1 = new byte[] { 0xb0, 0x25, 0x00, 0x00, 0x00 };
-                        rezid5_1 = ParseDataByTag(bytes, t5_1);
-
-                        byte[] t5_2 = null;
-                        t5_2 = new byte[] { 0xb0, 0x26, 0x00, 0x00, 0x00 };
-                        string rezid5_2 = ParseDataByTag(bytes, t5_2);
-
-                        byte[] t5_3 = null;
-                        t5_3 = new byte[] { 0xb0, 0x35, 0x00, 0x00, 0x00 };
-                        string rezid5_3 = ParseDataByTag(bytes, t5_3);
-
+                        // bytes. A lookup whose value is not kept still logs what it finds.
+                        ParseDataByTag(bytes, new byte[] { 0xa0, 0x09, 0x00, 0x00, 0x00 });
+                        NrCard = ParseDataByTag(bytes, new byte[] { 0xb0, 0x0c, 0x00, 0x00, 0x00 });
+                        ParseDataByTag(bytes, new byte[] { 0xb0, 0x0e, 0x00, 0x00, 0x00 });
+                        CodAuth = ParseDataByTag(bytes, new byte[] { 0xb0, 0x0f, 0x00, 0x00, 0x00 });
+                        DataTranzactie = ParseDataByTag(bytes, new byte[] { 0xb0, 0x10, 0x00, 0x00, 0x00 });
+                        OraTranzactie = ParseDataByTag(bytes, new byte[] { 0xb0, 0x11, 0x00, 0x00, 0x00 });
+                        CardIssuer = ParseDataByTag(bytes, new byte[] { 0xb0, 0x12, 0x00, 0x00, 0x00 });
+                        ParseDataByTag(bytes, new byte[] { 0xb0, 0x15, 0x00, 0x00, 0x00 });
+                        ParseDataByTag(bytes, new byte[] { 0xb0, 0x1a, 0x00, 0x00, 0x00 });
+                        IdTerminal = ParseDataByTag(bytes, new byte[] { 0xb0, 0x1b, 0x00, 0x00, 0x00 });
+                        ParseDataByTag(bytes, new byte[] { 0xb0, 0x1c, 0x00, 0x00, 0x00 });
+                        IccAid = ParseDataByTag(bytes, new byte[] { 0xb0, 0x1e, 0x00, 0x00, 0x00 });
+                        Batch = ParseDataByTag(bytes, new byte[] { 0xb0, 0x1f, 0x00, 0x00, 0x00 });
+                        ParseDataByTag(bytes, new byte[] { 0xb0, 0x20, 0x00, 0x00, 0x00 });
+                        TipCard = ParseDataByTag(bytes, new byte[] { 0xb0, 0x25, 0x00, 0x00, 0x00 });
+                        ParseDataByTag(bytes, new byte[] { 0xb0, 0x26, 0x00, 0x00, 0x00 });
+                        ParseDataByTag(bytes, new byte[] { 0xb0, 0x35, 0x00, 0x00, 0x00 });
 
                         // Dots stand for non-printable bytes in the rendering, so they are turned
                         // into spaces before splitting on runs of two or more whitespace
@@ -194,18 +137,9 @@ namespace psConnectorHelper
 
                         outData = Regex.Split(ccustom, @"\s\s+");
 
-                        NrCard = rezid1_1;
-                        CodAuth = rezid2;
-                        IdTerminal = rezid13_3;
-                        DataTranzactie = rezid3;
-                        OraTranzactie = rezid5;
-                        TipCard = rezid5_1;
-                        IccAid = rezid13_9;
-                        CardIssuer = rezid12_1;
                         // Rrn holds the formatted hex text, so the printable rendering follows the
                         // first " | " separator. If the RRN tag is absent, Rrn is "" and stays "".
                         Rrn = Rrn.Substring(Rrn.IndexOf('|') + 1).Trim();
-                        Batch = rezid13_10;
                         Console.WriteLine(outData);
                         
                         
